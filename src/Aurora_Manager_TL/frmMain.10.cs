@@ -6,7 +6,6 @@ using System.Threading;
 using System.Windows.Forms;
 
 using randz;
-using randz.ServiceTools;
 
 
 using Aurora_Manager_TL.Properties;

@@ -3,21 +3,9 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Aurora;
-using Aurora_DCL;
-using Aurora_Trio;
-using Aurora_Modbus;
-using Aurora_Manager_TL.Devices_classes;
-using Aurora_Manager_TL.Setup_files;
 using System.Threading;
-using Aurora_Settings;
-using Aurora_NetClient;
-using Aurora_Manager_TL.Functions;
 using System.Security.Cryptography;
-using AU_DownloadFilticino;
 using System.Xml.Serialization;
-using Aurora_Manager_TL.UI;
-using Aurora_Manager_TL.Classes;
 
 namespace Aurora_Manager_TL
 {

@@ -9,7 +9,6 @@ namespace Aurora_Manager_TL
 {
     public partial class frmMain : Form
     {
-        private enum EnStatus { IDLE, OKAY, ERROR, WAIT };
         delegate void SetCallBackRxMsg();
 
         private List<string> GetPars(Panel pnl)

@@ -1,18 +1,10 @@
-using AMCore;
-using AMCore.Comms.Callbacks;
-using AMCore.Globals.Commands;
-using AMCore.Models;
 using ColorButton;
-using SelroLix.Common.Components.Logging;
-using SelroLix.Common.Components.Logging.Appenders;
-using SelroLix.Common.Components.Logging.Appenders.TextBox;
 using System;
 using System.Drawing.Drawing2D;
 using System.Drawing.Text;
 using System.IO.Ports;
 using System.Threading;
 using System.Windows.Forms;
-using UITools;
 
 namespace Aurora_Manager_TL
 {

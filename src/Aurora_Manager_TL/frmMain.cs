@@ -714,7 +714,7 @@ namespace Aurora_Manager_TL
                 return;
             }
 
-            mnuInverters.DropDownItems.Clear();
+            menuInverters.DropDownItems.Clear();
             menu = new ToolStripMenuItem[myInverters.Count];
 
 
@@ -761,7 +761,7 @@ namespace Aurora_Manager_TL
 
             // Items are added only after being fully set up, and the old items were cleared above
             // so repeated scans do not pile up entries.
-            mnuInverters.DropDownItems.AddRange(menu);
+            menuInverters.DropDownItems.AddRange(menu);
             this.pnlPageStart.Visible = false;
             this.pnlScan.Visible = false;
             this.pnlPage0.Visible = true;
