@@ -40,7 +40,7 @@ namespace Aurora_Manager_TL.Tests
                 p.Step();
                 Assert.Equal(4, p.dy);
                 p.MovePaddle(70);
-                p.ball = new Rectangle(100, p.paddle.Top - 12, 10, 10);
+                p.ball = new Rectangle(100, 268, 10, 10);
                 p.Step();
                 Assert.Equal(-4, p.dy);
                 Assert.Equal(0, p.misses);
