@@ -560,7 +560,7 @@ namespace Aurora_Manager_TL
                 for (int j = 0; j <= 3; j++)
                 {
                     NewMessageQueue("Set Reactive Power X" + j.ToString(), i);
-                    val = (float)(pnlRPS_1.Controls.Find("txtRPS_P_" + (j + 1).ToString(), true)[0] as SelroLix.Common.Components.UserControls.HyperTextBox).Value;
+                    val = (float)(pnlRPS_1.Controls.Find("txtRPS_P_" + (j + 1).ToString(), true)[0] as HyperTextBox).Value;
                     // Each P/Pn point must be at least 0.2 and no smaller than the one before.
                     // Equal neighbours are allowed.
                     if (val < 0.2)
@@ -575,7 +575,7 @@ namespace Aurora_Manager_TL
                 for (int j = 0; j <= 3; j++)
                 {
                     NewMessageQueue("Set Reactive Power Y" + j.ToString(), i);
-                    val = (float)(pnlRPS_1.Controls.Find("txtRPS_cosphi_" + (j + 1).ToString(), true)[0] as SelroLix.Common.Components.UserControls.HyperTextBox).Value;
+                    val = (float)(pnlRPS_1.Controls.Find("txtRPS_cosphi_" + (j + 1).ToString(), true)[0] as HyperTextBox).Value;
                     Conversion.SetDoubleByte(ref val, ref myMessage[i].message);
                     i++;
                 }
@@ -715,7 +715,7 @@ namespace Aurora_Manager_TL
                 for (int j = 0; j <= 3; j++)
                 {
                     NewMessageQueue("Set Reactive Power 2 X" + j.ToString(), i);
-                    val = (float)(pnlRPS_2.Controls.Find("txtRPS_U_" + (j + 1).ToString(), true)[0] as SelroLix.Common.Components.UserControls.HyperTextBox).Value;
+                    val = (float)(pnlRPS_2.Controls.Find("txtRPS_U_" + (j + 1).ToString(), true)[0] as HyperTextBox).Value;
                     if (val < prevStep)
                         throw new ArgumentException("Please fill in U values in ascending order!");
                     prevStep = val;
@@ -729,7 +729,7 @@ namespace Aurora_Manager_TL
                 for (int j = 0; j <= 3; j++)
                 {
                     NewMessageQueue("Set Reactive Power 2 Y" + j.ToString(), i);
-                    val = (float)(pnlRPS_2.Controls.Find("txtRPS_Q_" + (j + 1).ToString(), true)[0] as SelroLix.Common.Components.UserControls.HyperTextBox).Value;
+                    val = (float)(pnlRPS_2.Controls.Find("txtRPS_Q_" + (j + 1).ToString(), true)[0] as HyperTextBox).Value;
                     Conversion.SetDoubleByte(ref val, ref myMessage[i].message);
                     i++;
                 }
