@@ -644,7 +644,7 @@ namespace Aurora_Manager_TL
             this.printDialog.UseEXDialog = true;
             this.grouper5.BackColor = Color.Black;
             this.grouper5.Controls.Add(this.pctLogo);
-            this.grouper5.Location = new Point(0, 25);
+            this.grouper5.Location = new Point(0, 31);
             this.grouper5.Name = "grouper5";
             this.grouper5.Size = new Size(99, 300);
             this.grouper5.TabIndex = 57;
