@@ -110,7 +110,7 @@ namespace InverterSim
                     if (Variables.ContainsKey(q[2])) Variables[q[2]] = word; else r[0] = 0x34;
                     break;
                 case 0x7A:
-                    // Byte 2: 0x0c gets, 0x1c sets and 0x2c resets curve c; byte 3 the point.
+                    // Byte 2 is 0x00 + c to get, 0x10 + c to set, 0x20 + c to reset curve c; byte 3 the point.
                     int c = q[2] & 0x0F, op = q[2] >> 4;
                     if (c > 1 || op > 2 || q[3] > 7) r[0] = 0x34;
                     else if (op == 0) Array.Copy(Curves[c], q[3] * 4, r, 2, 4);
