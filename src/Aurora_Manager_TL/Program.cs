@@ -13,7 +13,11 @@ namespace Aurora_Manager_TL
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new frmMain());
+            frmMain main = new frmMain();
+            // Under Mono a message box shown after Close, as frmMain_Load shows one when the port
+            // cannot be opened, keeps the message loop running: the loop ends with the window.
+            main.FormClosed += delegate { Application.ExitThread(); };
+            Application.Run(main);
         }
     }
 }
