@@ -35,7 +35,7 @@ namespace Aurora_Manager_TL
 
         /// <summary>
         /// A row of one value: on/off box, description, value box at TextOffset and unit. The value
-        /// box's key presses and its Leave are raised as this row's KeyDown and Leave.
+        /// box's Enter key and its Leave are raised as this row's KeyDown and Leave.
         /// </summary>
         public HyperTextBox()
         {
@@ -224,9 +224,12 @@ namespace Aurora_Manager_TL
             if (!this.setting && this.ChangedSomething != null)
                 this.ChangedSomething(this, this.chkOnOff.Checked);
         }
+        // Only Enter ends an entry: the form's KeyDown handlers rewrite the text, and any other
+        // key, raised before it is inserted, would land at the start of the rewritten text.
         private void txtValue_KeyDown(object sender, KeyEventArgs e)
         {
-            OnKeyDown(e);
+            if (e.KeyCode == Keys.Enter)
+                OnKeyDown(e);
         }
         // The row's Leave is the value box's Leave; the row's own is dropped, so the form's
         // handlers run once when the focus leaves the value.

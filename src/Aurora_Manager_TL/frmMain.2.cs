@@ -126,7 +126,7 @@ namespace Aurora_Manager_TL
         {
             if (myInverters == null || myInverters.Count == 0) return;
             // Check for Ctrl+Shift+Z
-            if (e.Control && e.Shift && e.KeyValue == 90)
+            if (e.Control && e.Shift && e.KeyCode == Keys.Z)
             {
                 // Showing debug adds 300 pixels to whichever base width the current standard uses.
                 // Hiding it restores that base width.

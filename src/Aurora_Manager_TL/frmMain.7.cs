@@ -154,9 +154,8 @@ namespace Aurora_Manager_TL
 
         private void txtOFD_Start_KeyDown(object sender, KeyEventArgs e)
         {
-            // KeyDown fires for every key, so the number is normalised and the start value is
-            // checked, with a possible dialog, on each key press and not only on leaving the
-            // field.
+            // The row raises KeyDown for Enter, so Enter normalises the number and checks the
+            // start value, with a possible dialog, as leaving the field does.
             this.txtBox_KeyDown(sender, e);
             checkfStartValue();
         }
@@ -295,6 +294,7 @@ namespace Aurora_Manager_TL
             memoryGraphics.CopyFromScreen(this.Location.X, this.Location.Y, 0, 0, formSize);
             PrintDocument printDoc = new PrintDocument();
             printDoc.PrintPage += new PrintPageEventHandler(printDoc_PrintPage);
+            printDialog.Document = printDoc;
             if (printDialog.ShowDialog() == DialogResult.OK)
             {
                 printDoc.Print();

@@ -1341,6 +1341,7 @@ namespace Aurora_Manager_TL
                             int var115raw = MessageReceived[2] * 256 + MessageReceived[3];
                             float val = (float)(2.5 * System.Math.Pow(10d, 6d) / var115raw);
                             GridValues.grid_f_G = val.ToString("0.00");
+                            fhValue = val;
                             // When the debug label is visible, the same value is shown with four
                             // decimals instead of two.
                             if (lblDebug.Visible)

@@ -257,6 +257,7 @@ namespace Aurora_Manager_TL
             memoryGraphics.CopyFromScreen(this.Location.X, this.Location.Y, 0, 0, s);
             System.Drawing.Printing.PrintDocument pd = new System.Drawing.Printing.PrintDocument();
             pd.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(printDoc_PrintPage);
+            printDialog.Document = pd;
 
             if (printDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {

@@ -10,7 +10,7 @@ namespace Aurora_Manager_TL.Tests
     public class HyperTextBoxTests
     {
         // Sends each character to the box as the key-down and character messages a key press gives.
-        private static void Type(string text, TextBox box)
+        internal static void Type(string text, TextBox box)
         {
             MethodInfo wndProc = typeof(TextBox).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
             foreach (char c in text)
@@ -22,7 +22,7 @@ namespace Aurora_Manager_TL.Tests
         }
 
         [Fact]
-        public void TypingANumberChangesValueAndRaisesChangedSomethingAndKeyDown()
+        public void TypingANumberChangesValueAndRaisesChangedSomethingAndEnterAloneRaisesKeyDown()
         {
             using (HyperTextBox box = new HyperTextBox())
             {
@@ -35,7 +35,10 @@ namespace Aurora_Manager_TL.Tests
                 Type("230.5", box.Controls.OfType<TextBox>().Single());
                 Assert.Equal(230.5, box.Value);
                 Assert.True(changed > 0);
-                Assert.Equal(5, keys);
+                Assert.Equal(0, keys);
+                Type("\r", box.Controls.OfType<TextBox>().Single());
+                Assert.Equal(1, keys);
+                Assert.Equal("230.5", box.Text);
             }
         }
 

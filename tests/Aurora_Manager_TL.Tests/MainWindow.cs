@@ -19,14 +19,14 @@ namespace Aurora_Manager_TL.Tests
         private readonly Thread thread;
         private readonly SerialPoller poller = new SerialPoller();
 
-        public MainWindow(string portName)
+        public MainWindow(string portName, Action<Form> onDialog = null)
         {
             frmPassword.grantPass = true;
             RenviLin.Registry.Registry.Write("Settings", "COM.PortName", portName);
             ManualResetEvent shown = new ManualResetEvent(false);
             thread = new Thread(delegate()
             {
-                Dialogs = new Dialogs();
+                Dialogs = new Dialogs(DialogResult.OK, onDialog);
                 Form = new frmMain();
                 Form.Shown += delegate { shown.Set(); };
                 Application.Run(Form);
