@@ -171,7 +171,7 @@ namespace Aurora_Manager_TL
                 }
             }
             // Check for Ctrl+Shift+P
-            if (e.Control && e.Shift && e.KeyValue == 80)
+            if (e.Control && e.Shift && e.KeyCode == Keys.P)
             {
                 // The window is recreated only after it has been closed and disposed. Otherwise
                 // the existing one is shown again.
@@ -179,7 +179,7 @@ namespace Aurora_Manager_TL
                 pong.Show();
             }
             // Check for Ctrl+Shift+T
-            if (e.Control && e.Shift && e.KeyValue == 84)
+            if (e.Control && e.Shift && e.KeyCode == Keys.T)
             {
                 if (t == null || t.IsDisposed) t = new frmT();
                 t.Show();

@@ -156,6 +156,27 @@ namespace Aurora_Manager_TL.Tests
         }
 
         [Fact]
+        public void CtrlShiftTAndPOpenTheHiddenWindowsOnceAndAnewAfterClosing()
+        {
+            MethodInfo onKeyDown = typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic);
+            foreach (Keys key in new[] { Keys.T, Keys.P })
+            {
+                string field = key == Keys.T ? "t" : "pong";
+                Action press = () => w.Ui(() => onKeyDown.Invoke(w.Form, new object[] { new KeyEventArgs(Keys.Control | Keys.Shift | key) }));
+                press();
+                Form first = w.Get<Form>(field);
+                Assert.True(w.Ui(() => first.Visible));
+                press();
+                Assert.Same(first, w.Get<Form>(field));
+                w.Ui(() => first.Close());
+                press();
+                Form second = w.Get<Form>(field);
+                Assert.NotSame(first, second);
+                w.Ui(() => second.Close());
+            }
+        }
+
+        [Fact]
         public void PrintCapturesTheWindowForThePrinterChosenInThePrintDialog()
         {
             fixture.OnDialog = ChooseTwoCopies;
