@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -16,6 +17,9 @@ namespace Aurora_Manager_TL.Tests
     {
         public frmMain Form;
         public Dialogs Dialogs;
+        // The program keeps its saved settings in Application.StartupPath\Restore, the test host's
+        // folder; the tests' window keeps them in the test output folder instead.
+        public readonly string RestoreDir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Restore");
         private readonly Thread thread;
         private readonly SerialPoller poller = new SerialPoller();
 
@@ -28,6 +32,7 @@ namespace Aurora_Manager_TL.Tests
             {
                 Dialogs = new Dialogs();
                 Form = new frmMain();
+                typeof(frmMain).GetField("RestoreDir", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(Form, RestoreDir);
                 Form.Shown += delegate { shown.Set(); };
                 Application.Run(Form);
             });
@@ -102,6 +107,8 @@ namespace Aurora_Manager_TL.Tests
             Ui(() => Form.Close());
             thread.Join(30000);
             poller.Dispose();
+            if (Directory.Exists(RestoreDir))
+                Directory.Delete(RestoreDir, true);
         }
     }
 }
