@@ -12,36 +12,16 @@ namespace Aurora_Manager_TL.Tests
     /// </summary>
     public class GridRestoreTests : IClassFixture<GridRestoreTests.Bench>
     {
-        public sealed class Bench : IDisposable
+        public sealed class Bench : ScannedWindow
         {
             // Address 2: standard "e" on model 2 (Type2), holding the variables its grid read and
             // grid write use (the read shows 10 as U>, the write sends U> as 10). Address 3: the US
             // standard "A" on model 2, holding those its grid read uses only: 124, 111 and 123 all
             // give U> 240.00, 115 gives f> 51.00.
-            public readonly InverterBus Bus = new InverterBus(
-                "2,111111,2,e,201=8954,202=50000,211=0,219=0,226=0,10=11000,9=12500,111=12500,11=8000,112=8000,17=49019,18=51020,115=51020,38=60,15=60,47=100,48=200,117=0,118=0",
-                "3,222222,2,A,201=8954,202=50000,211=0,219=0,124=9749,111=9749,123=9749,112=52083,17=49019,114=48076,18=51020,115=49020,38=60,15=60,34=150,39=160");
-            public readonly MainWindow W;
-
             public Bench()
+                : base(3, "2,111111,2,e,201=8954,202=50000,211=0,219=0,226=0,10=11000,9=12500,111=12500,11=8000,112=8000,17=49019,18=51020,115=51020,38=60,15=60,47=100,48=200,117=0,118=0",
+                "3,222222,2,A,201=8954,202=50000,211=0,219=0,124=9749,111=9749,123=9749,112=52083,17=49019,114=48076,18=51020,115=49020,38=60,15=60,34=150,39=160")
             {
-                try
-                {
-                    W = new MainWindow(Bus.Port);
-                    W.Scan(3);
-                }
-                catch
-                {
-                    Dispose();
-                    throw;
-                }
-            }
-
-            public void Dispose()
-            {
-                if (W != null)
-                    W.Dispose();
-                Bus.Dispose();
             }
         }
 

@@ -14,33 +14,21 @@ namespace Aurora_Manager_TL.Tests
     /// f>> 52.00, Fconn> 50.10 and over-frequency derating on from 50.20. Each test leaves the
     /// values as it found them.
     /// </summary>
-    public sealed class ScannedWindow : IDisposable
+    public sealed class DebugPrintWindow : ScannedWindow
     {
-        public readonly InverterBus Bus;
-        public readonly MainWindow W;
-        public Action<Form> OnDialog;
-
-        public ScannedWindow()
+        public DebugPrintWindow()
+            : base(2, "2,111111,X,i,201=16384,211=0,9=16384,10=16384,11=16384,23=16384,24=16384,39=16384,79=16384,87=16384,94=16384,95=16384," +
+                "17=100,18=100,97=100,98=100,167=100,168=100,62=16384,93=0,241=0,114=48000,115=49020,88=48077,89=49900,90=49900,38=49801,15=49801,85=1,96=49801,74=16384")
         {
-            Bus = new InverterBus("2,111111,X,i,201=16384,211=0,9=16384,10=16384,11=16384,23=16384,24=16384,39=16384,79=16384,87=16384,94=16384,95=16384," +
-                "17=100,18=100,97=100,98=100,167=100,168=100,62=16384,93=0,241=0,114=48000,115=49020,88=48077,89=49900,90=49900,38=49801,15=49801,85=1,96=49801,74=16384");
-            W = new MainWindow(Bus.Port, f => { if (OnDialog != null) OnDialog(f); });
-            W.Scan(2);
-        }
-
-        public void Dispose()
-        {
-            W.Dispose();
-            Bus.Dispose();
         }
     }
 
-    public class InputDebugPrintTests : IClassFixture<ScannedWindow>
+    public class InputDebugPrintTests : IClassFixture<DebugPrintWindow>
     {
-        private readonly ScannedWindow fixture;
+        private readonly DebugPrintWindow fixture;
         private readonly MainWindow w;
 
-        public InputDebugPrintTests(ScannedWindow fixture)
+        public InputDebugPrintTests(DebugPrintWindow fixture)
         {
             this.fixture = fixture;
             w = fixture.W;

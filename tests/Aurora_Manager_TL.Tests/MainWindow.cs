@@ -111,4 +111,38 @@ namespace Aurora_Manager_TL.Tests
                 Directory.Delete(RestoreDir, true);
         }
     }
+
+    /// <summary>
+    /// A bus with the given stand-in inverters and a main window on it, scanned up to maxAddress
+    /// once for the tests of a class. OnDialog gets the window's modal dialogs other than message
+    /// boxes.
+    /// </summary>
+    public class ScannedWindow : IDisposable
+    {
+        public readonly InverterBus Bus;
+        public readonly MainWindow W;
+        public Action<Form> OnDialog;
+
+        public ScannedWindow(int maxAddress, params string[] inverters)
+        {
+            Bus = new InverterBus(inverters);
+            try
+            {
+                W = new MainWindow(Bus.Port, f => { if (OnDialog != null) OnDialog(f); });
+                W.Scan(maxAddress);
+            }
+            catch
+            {
+                Dispose();
+                throw;
+            }
+        }
+
+        public void Dispose()
+        {
+            if (W != null)
+                W.Dispose();
+            Bus.Dispose();
+        }
+    }
 }

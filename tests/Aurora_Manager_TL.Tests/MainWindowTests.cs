@@ -33,10 +33,9 @@ namespace Aurora_Manager_TL.Tests
         [Fact]
         public void ScanFindsTheStandInsInvertersWithModelAndStandard()
         {
-            using (InverterBus bus = new InverterBus("2,111111,2,i", "3,222222,X,e"))
-            using (MainWindow w = new MainWindow(bus.Port))
+            using (ScannedWindow scanned = new ScannedWindow(3, "2,111111,2,i", "3,222222,X,e"))
             {
-                w.Scan(3);
+                MainWindow w = scanned.W;
                 string[] items = w.Ui(() => w.Get<ToolStripMenuItem>("menuInverters").DropDownItems.Cast<ToolStripItem>().Select(i => i.Text).ToArray());
                 Assert.Equal(2, items.Length);
                 Assert.StartsWith("111111 - ", items[0]);

@@ -15,20 +15,15 @@ namespace Aurora_Manager_TL.Tests
     /// and 122, 241), so that the order checks of the grid page, which every panel's Write runs
     /// (CheckLimits), pass.
     /// </summary>
-    public sealed class PowerSettingsBus : IDisposable
+    public sealed class PowerSettingsBus : ScannedWindow
     {
-        public readonly InverterBus Bus = new InverterBus(
-            Inverter("1,111111,2,i,201=8192", "211 9 10 111 11 112 38 15 17 114 18 115 24 23 49 5 47 118 48 117 46 127 45 121 27 50=255 122=7936 4 34 21 22"),
-            Inverter("2,222222,X,i,201=16384", "211 24 10 9 23 11 38 15 17 114 18 115 79 94 95 39 90 88 87 89 97 167 98 168 62 241=65535 93 85 96 74"),
-            Inverter("3,333333,5,I,201=8192", "211 9 11 38 15 17 18 35"));
-        public readonly MainWindow W;
-
         public PowerSettingsBus()
+            : base(3, Inverter("1,111111,2,i,201=8192", "211 9 10 111 11 112 38 15 17 114 18 115 24 23 49 5 47 118 48 117 46 127 45 121 27 50=255 122=7936 4 34 21 22"),
+            Inverter("2,222222,X,i,201=16384", "211 24 10 9 23 11 38 15 17 114 18 115 79 94 95 39 90 88 87 89 97 167 98 168 62 241=65535 93 85 96 74"),
+            Inverter("3,333333,5,I,201=8192", "211 9 11 38 15 17 18 35"))
         {
             try
             {
-                W = new MainWindow(Bus.Port);
-                W.Scan(3);
                 Assert.Equal("Communication ok", W.Ui(() => W.Get<Label>("lblStatus").Text));
                 Assert.DoesNotContain(W.Dialogs.Messages, m => m.StartsWith("Warning!"));
             }
@@ -58,11 +53,6 @@ namespace Aurora_Manager_TL.Tests
             Assert.Equal(seen, W.Dialogs.Messages.Count);
         }
 
-        public void Dispose()
-        {
-            W?.Dispose();
-            Bus.Dispose();
-        }
     }
 
     public class PowerSettingsTests : IClassFixture<PowerSettingsBus>
