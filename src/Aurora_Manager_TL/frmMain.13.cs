@@ -658,8 +658,7 @@ namespace Aurora_Manager_TL
             this.pctLogo.TabStop = false;
             this.pctLogo.Click += new EventHandler(this.pctLogo_Click);
             this.menuInverters.Visible = false;
-            this.AutoScaleDimensions = new SizeF(8F, 16F);
-            this.AutoScaleMode = AutoScaleMode.Font;
+            this.AutoScaleMode = AutoScaleMode.None;
             this.BackColor = Color.Black;
             this.ClientSize = new Size(935, 692);
             this.Controls.Add(this.grouper5);

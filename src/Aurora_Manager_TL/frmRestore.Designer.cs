@@ -125,11 +125,9 @@ namespace Aurora_Manager_TL
             // frmRestore
             // 
             this.AcceptButton = this.cmdOk;
-            this.AutoScaleDimensions = new System.Drawing.SizeF(8F, 16F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.BackColor = System.Drawing.Color.Black;
             this.CancelButton = this.cmdCancel;
-            this.ClientSize = new System.Drawing.Size(822, 496);
             this.ControlBox = false;
             this.Controls.Add(this.lstFiles);
             this.Controls.Add(this.lstValues);
@@ -142,6 +140,8 @@ namespace Aurora_Manager_TL
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Load settings";
+            // After Text: Mono sizes a form without control box and text as one without caption.
+            this.ClientSize = new System.Drawing.Size(822, 496);
             this.ResumeLayout(false);
         }
 
