@@ -72,30 +72,27 @@ namespace Aurora_Manager_TL
                     case 4:
                         cmbRPS_Mode.SelectedIndex = 4;
                         break;
-                    case 7:
-                        cmbRPS_Mode.SelectedIndex = 5;
-                        break;
                     case 9:
-                        // Value 9 takes slot 6 here, but for "s" slot 6 is taken by value 11
+                        // Value 9 takes slot 5 here, but for "s" slot 5 is taken by value 11
                         // instead.
-                        if (mod != "W" && mod != "s") cmbRPS_Mode.SelectedIndex = 6;
+                        if (mod != "W" && mod != "s") cmbRPS_Mode.SelectedIndex = 5;
                         break;
                     case 10:
-                        // Slot 7 exists only for the "i" and "f" lists, so value 10 is ignored for
+                        // Slot 6 exists only for the "i" and "f" lists, so value 10 is ignored for
                         // the other models in this branch.
-                        if (mod == "i" || mod == "f") cmbRPS_Mode.SelectedIndex = 7;
+                        if (mod == "i" || mod == "f") cmbRPS_Mode.SelectedIndex = 6;
                         break;
                     case 11:
-                        // For "s", value 11 takes slot 6, the slot that value 9 uses for other
+                        // For "s", value 11 takes slot 5, the slot that value 9 uses for other
                         // models.
-                        if (mod == "s") cmbRPS_Mode.SelectedIndex = 6;
+                        if (mod == "s") cmbRPS_Mode.SelectedIndex = 5;
                         break;
                     default: break;
                 }
             }
             else
             {
-                // This is the shorter list: 0, 4, 7, 9 and 10 map to slots 0 to 4. Any other value
+                // This is the shorter list: 0, 4, 9 and 10 map to slots 0 to 3. Any other value
                 // changes nothing.
                 switch (value)
                 {
@@ -107,16 +104,12 @@ namespace Aurora_Manager_TL
                         cmbRPS_Mode.SelectedIndex = 1;//cosphi(P)
                         break;
 
-                    case 7:
-                        cmbRPS_Mode.SelectedIndex = 2;//Q(U)
-                        break;
-
                     case 9:
-                        if (mod != "W") cmbRPS_Mode.SelectedIndex = 3;//Volt-VAR
+                        if (mod != "W") cmbRPS_Mode.SelectedIndex = 2;//Volt-VAR
                         break;
 
                     case 10:
-                        if (mod == "i" || mod == "f" || mod == "s") cmbRPS_Mode.SelectedIndex = 4;//LVRT
+                        if (mod == "i" || mod == "f" || mod == "s" || IsInvUniversal(thisIndex)) cmbRPS_Mode.SelectedIndex = 3;//LVRT
                         break;
                 }
             }
@@ -400,6 +393,22 @@ namespace Aurora_Manager_TL
                 txtGrid_Timeout_f_GG.Maximum = 0;
                 txtGrid_Timeout_f_L.Maximum = 0;
                 txtGrid_Timeout_f_LL.Maximum = 0;
+            }
+        }
+
+        /// <summary>
+        /// Throws when a shown row of the panel holds text that is not a number, which Value would
+        /// give as 0: the write's catch then shows the error and queues nothing for the panel.
+        /// Empty text stays 0, as checkText treats it.
+        /// </summary>
+        private void CheckNumbers(Panel pnl)
+        {
+            double value;
+            foreach (Control ctrl in pnl.Controls)
+            {
+                HyperTextBox txt = ctrl as HyperTextBox;
+                if (txt != null && txt.Visible && txt.Text != "" && !Double.TryParse(txt.Text, out value))
+                    throw new FormatException(txt.Description + " value is not a number!\r\nPlease enter numeric values");
             }
         }
 
@@ -721,6 +730,7 @@ namespace Aurora_Manager_TL
         void ReadAll()
         {
             ClearPanel(pnlGrid);
+            GridValues.clearGridValues();
             ClearPanel(pnlRPS);
             ClearPanel(pnlAPL);
             ClearPanel(pnlSR);

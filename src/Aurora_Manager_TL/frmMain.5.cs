@@ -26,6 +26,7 @@ namespace Aurora_Manager_TL
 		{
 			try 
             {
+                CheckNumbers(pnlGrid);
                 // StandardId is read once here for the switch. GetScaler is handed StandardId
                 // afresh at every call below.
                 string mExtern = myInverters[thisIndex].StandardId;

@@ -84,16 +84,17 @@ namespace Aurora_Manager_TL
         {
             try
             {
+                CheckNumbers(pnlAPL);
                 NewMessageQueue("Power Reduction On Demand", i);
 
-                // A timeout of 255 stands for no timeout. Otherwise the text must parse as 0 to
-                // 255, or byte.Parse throws into the catch below.
+                // A timeout of 255 stands for no timeout. Otherwise the value must be a whole
+                // number from 0 to 255, or byte.Parse throws into the catch below.
                 if (chkAPR_Timeout_Forever.Checked)
                     myMessage[i].message[3] = (byte)255;
                 else
-                    myMessage[i].message[3] = byte.Parse(txtAPR_Timeout.Text);
+                    myMessage[i].message[3] = byte.Parse(txtAPR_Timeout.Value.ToString());
 
-                int smooth = int.Parse(txtAPR_Smooth.Text);
+                int smooth = int.Parse(txtAPR_Smooth.Value.ToString());
                 // On a rejected value the method returns before i++, so the half-filled message is
                 // not counted and nothing is sent for it.
                 if ((smooth % 4) != 0)
@@ -389,6 +390,7 @@ namespace Aurora_Manager_TL
         {
             try
             {
+                CheckNumbers(pnlRPS_3);
                 NewMessageQueue("Reactive Power On Demand", i);
                 myMessage[i].message[2] = GetSelectedMode();
                 if (chkRPS_Timeout_Forever.Checked)
@@ -399,7 +401,7 @@ namespace Aurora_Manager_TL
                 ushort val2;
                 // A cos phi of exactly 1 maps to 32767, because 2^15 overflows signed 16 bits.
                 // Otherwise the value is scaled by 32768, e.g. 0.9 gives 29491.2, truncated to
-                // 29491 and sent as bytes 115 and 51.
+                // 29491 and sent as bytes 115 and 51; a negative one is sent as signed 16 bits.
                 if (val == 1.0)
                 {
                     val2 = 32767;
@@ -409,7 +411,7 @@ namespace Aurora_Manager_TL
                 else
                 {
                     val = val * Math.Pow(2, 15);
-                    val2 = (ushort)val;
+                    val2 = (ushort)(short)val;
                     myMessage[i].message[4] = (byte)(val2 >> 8);
                     myMessage[i].message[5] = (byte)(val2 & 255);
                 }
@@ -522,7 +524,8 @@ namespace Aurora_Manager_TL
             {
                 myMessage = new txMessageStruct[100];
                 totCommands = 0;
-                RPS1_Write(ref totCommands);
+                if (!RPS1_Write(ref totCommands))
+                    return;
 
                 Thread tReader = new Thread(new ThreadStart(TxMyMessage));
                 tReader.Start();
@@ -537,10 +540,10 @@ namespace Aurora_Manager_TL
 
         /// <summary>
         /// X values come from txtRPS_P_1..4 and Y values from txtRPS_cosphi_1..4, found by name, so
-        /// renaming those controls breaks the lookup. Any thrown check aborts the rest, but the
-        /// messages already queued stay counted.
+        /// renaming those controls breaks the lookup. Any thrown check aborts the rest and returns
+        /// false, so the caller sends nothing.
         /// </summary>
-        private void RPS1_Write(ref int i)
+        private bool RPS1_Write(ref int i)
         {
             double prevStep = 0;
             float val;
@@ -549,6 +552,7 @@ namespace Aurora_Manager_TL
 
             try
             {
+                CheckNumbers(pnlRPS_1);
                 for (int j = 0; j <= 3; j++)
                 {
                     NewMessageQueue("Set Reactive Power X" + j.ToString(), i);
@@ -617,10 +621,12 @@ namespace Aurora_Manager_TL
                     myMessage[i].message[7] = 1;
                     i++;
                 }
+                return true;
             }
             catch (Exception err)
             {
                 MessageBox.Show(err.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return false;
             }
         }
 
@@ -681,7 +687,8 @@ namespace Aurora_Manager_TL
             {
                 myMessage = new txMessageStruct[100];
                 totCommands = 0;
-                RPS2_Write(ref totCommands);
+                if (!RPS2_Write(ref totCommands))
+                    return;
 
                 Thread tReader = new Thread(new ThreadStart(TxMyMessage));
                 tReader.Start();
@@ -694,7 +701,7 @@ namespace Aurora_Manager_TL
             HilightButton((ColorButton.ColorButton)sender, false);
         }
 
-        private void RPS2_Write(ref int i)
+        private bool RPS2_Write(ref int i)
         {
             float val;
             int val2;
@@ -704,6 +711,7 @@ namespace Aurora_Manager_TL
 
             try
             {
+                CheckNumbers(pnlRPS_2);
                 for (int j = 0; j <= 3; j++)
                 {
                     NewMessageQueue("Set Reactive Power 2 X" + j.ToString(), i);
@@ -764,10 +772,12 @@ namespace Aurora_Manager_TL
                         i++;
                     }
                 }
+                return true;
             }
             catch (Exception err)
             {
                 MessageBox.Show(err.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return false;
             }
         }
         #endregion
@@ -837,6 +847,7 @@ namespace Aurora_Manager_TL
         {
             try
             {
+                CheckNumbers(pnlSR);
                 if (IsInvType1(thisIndex))
                 {
                     NewMessageQueue("Variable Set: 93", i);
@@ -967,6 +978,7 @@ namespace Aurora_Manager_TL
             double slope;
             try
             {
+                CheckNumbers(pnlOFD);
                 if (IsInvType1(thisIndex))
                 {
                     NewMessageQueue("Variable Set: 85", i);

@@ -399,11 +399,12 @@ namespace Aurora_Manager_TL
                         lblInverter.Text += " Single Phase";
                 }
             }
-            // The panels, text boxes and limits are rebuilt for the chosen inverter before
-            // ReadAll, so the values read back land in controls set for that model.
+            // The panels, text boxes, limits and mode list are rebuilt for the chosen inverter
+            // before ReadAll, so the values read back land in controls set for that model.
             DisplayInvActivation(thisIndex);
             DisplayInvTextBoxes(thisIndex);
             SetInvLimits(thisIndex);
+            SetRPSModes(thisIndex);
             ReadAll();
         }
 
@@ -747,6 +748,7 @@ namespace Aurora_Manager_TL
             {
                 if (IsInvOk(i))
                 {
+                    thisIndex = i;
                     menu[i].Checked = true;
                     // The label takes the full menu text here, unlike mnuInverters_Click, which
                     // builds its own shorter form.

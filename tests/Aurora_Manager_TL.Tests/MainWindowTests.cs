@@ -49,6 +49,28 @@ namespace Aurora_Manager_TL.Tests
             }
         }
 
+        // Address 1 is refused (standard "A" needs a type 2 model); 2 is standard "i", whose grid
+        // read shows variable 115 as f>; 3 is standard "e", whose grid read leaves f> empty.
+        [Fact]
+        public void ScanReadsTheFirstSupportedInverterAndSwitchingShowsOnlyTheChosenOnesValues()
+        {
+            string zeros = string.Join(",", "211 9 10 111 11 112 38 15 17 114 18 24 23 49 5 47 118 48 117 46 127 45 121 27 4 34 21 22".Split(' ').Select(v => v + "=0"));
+            using (ScannedWindow scanned = new ScannedWindow(3, "1,111111,X,A", "2,222222,2,i,201=8192,202=50000,219=0,115=51020,50=255,122=7936," + zeros,
+                "3,333333,2,e,201=8954,202=50000,211=0,219=0,226=0,10=11000,9=12500,11=8000,112=8000,17=49019,18=51020,115=51020,38=60,15=60,47=100,48=200,117=0,118=0"))
+            {
+                MainWindow w = scanned.W;
+                HyperTextBox fG = w.Get<HyperTextBox>("txtGrid_f_G");
+                Assert.Equal(1, w.Get<int>("thisIndex"));
+                Assert.StartsWith("SN: 222222", w.Ui(() => w.Get<Label>("lblInverter").Text));
+                Assert.Equal("Communication ok", w.Ui(() => w.Get<Label>("lblStatus").Text));
+                Assert.Equal("49.00", w.Ui(() => fG.Text));
+                ToolStripItem third = w.Ui(() => w.Get<ToolStripMenuItem>("menuInverters").DropDownItems[2]);
+                Assert.Equal("Communication ok", w.Batch(() => third.PerformClick()));
+                Assert.Equal("", w.Ui(() => fG.Text));
+                Assert.Equal("", GridValues.grid_f_G);
+            }
+        }
+
         [Fact]
         public void ScanOfAnEmptyAddressFindsNone()
         {

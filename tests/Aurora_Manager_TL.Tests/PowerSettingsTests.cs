@@ -10,7 +10,8 @@ namespace Aurora_Manager_TL.Tests
     /// <summary>
     /// One bus and window for the power settings tests, scanned once: at 1 a type 2 inverter
     /// (model 2) and at 2 a type 1 inverter (model X), both on standard "i", which shows every
-    /// power panel; at 3 a model 5 on standard "I", which shows Fix E023. Each holds the variables
+    /// power panel; at 3 a model 5 on standard "I", which shows Fix E023; at 4 a model 2 on
+    /// standard "e", with the short list of reactive power modes. Each holds the variables
     /// its first read asks for, 0 unless given; their grid limits are switched off (variables 50
     /// and 122, 241), so that the order checks of the grid page, which every panel's Write runs
     /// (CheckLimits), pass.
@@ -18,9 +19,10 @@ namespace Aurora_Manager_TL.Tests
     public sealed class PowerSettingsBus : ScannedWindow
     {
         public PowerSettingsBus()
-            : base(3, Inverter("1,111111,2,i,201=8192", "211 9 10 111 11 112 38 15 17 114 18 115 24 23 49 5 47 118 48 117 46 127 45 121 27 50=255 122=7936 4 34 21 22"),
+            : base(4, Inverter("1,111111,2,i,201=8192", "211 9 10 111 11 112 38 15 17 114 18 115 24 23 49 5 47 118 48 117 46 127 45 121 27 50=255 122=7936 4 34 21 22"),
             Inverter("2,222222,X,i,201=16384", "211 24 10 9 23 11 38 15 17 114 18 115 79 94 95 39 90 88 87 89 97 167 98 168 62 241=65535 93 85 96 74"),
-            Inverter("3,333333,5,I,201=8192", "211 9 11 38 15 17 18 35"))
+            Inverter("3,333333,5,I,201=8192", "211 9 11 38 15 17 18 35"),
+            Inverter("4,444444,2,e,201=8192", "211 226 10 9 11 112 17 18 115 38 15 47 48 117 118"))
         {
             try
             {
@@ -106,19 +108,27 @@ namespace Aurora_Manager_TL.Tests
             return w.Ui(() => w.Get<Panel>(panel).Controls.OfType<HyperTextBox>().Select(t => t.Text).ToArray());
         }
 
-        [Fact]
-        public void ReactivePowerSettingsComeBackAsWritten()
+        // Modes 9 and 10 show no cos φ; the "e" inverter's list, chosen after an "i" one, lacks
+        // modes 1, 2 and 3.
+        [Theory]
+        [InlineData(0, "4 - Cos φ Fix", "-0.95")]
+        [InlineData(0, "9 - Cos φ (P)", "")]
+        [InlineData(0, "10 - Q (U)", "")]
+        [InlineData(3, "9 - Cos φ (P)", "")]
+        public void ReactivePowerSettingsComeBackAsWritten(int inverter, string mode, string cosphi)
         {
             bus.Select(0);
-            Set("cmbRPS_Mode", 4);
-            Set("txtRPS_cosphi", "0.90");
+            bus.Select(inverter);
+            ComboBox modes = w.Get<ComboBox>("cmbRPS_Mode");
+            w.Ui(() => modes.SelectedIndex = modes.Items.IndexOf(mode));
+            Set("txtRPS_cosphi", cosphi == "" ? "0.90" : cosphi);
             Set("txtRPS_Timeout", "10");
             Check("chkRPS_Timeout_Forever", false);
             Ok("cmdRPS_Write");
             Set("cmbRPS_Mode", 0);
             Ok("cmdRPS_Read");
-            Assert.Equal(4, Index("cmbRPS_Mode"));
-            Assert.Equal("0.90", Text("txtRPS_cosphi"));
+            Assert.Equal(mode, w.Ui(() => modes.SelectedItem));
+            Assert.Equal(cosphi, Text("txtRPS_cosphi"));
             Assert.Equal("10", Text("txtRPS_Timeout"));
         }
 
@@ -160,10 +170,11 @@ namespace Aurora_Manager_TL.Tests
         public void ActivePowerReductionComesBackAsWritten()
         {
             bus.Select(0);
-            Set("txtAPR_Timeout", "10");
+            // As leaving the rows writes them.
+            Set("txtAPR_Timeout", "10.00");
             Check("chkAPR_Timeout_Forever", false);
             Set("txtAPR_Limitation", "50");
-            Set("txtAPR_Smooth", "8");
+            Set("txtAPR_Smooth", "8.00");
             Ok("cmdAPL_Write");
             Ok("cmdAPL_Read");
             Assert.Equal(new[] { "10", "50.00", "8" }, new[] { Text("txtAPR_Timeout"), Text("txtAPR_Limitation"), Text("txtAPR_Smooth") });
@@ -224,19 +235,30 @@ namespace Aurora_Manager_TL.Tests
             Assert.Equal(shown, string.Join(" ", all.Where(c => w.Ui(() => w.Get<Control>(c).Visible))));
         }
 
+        // Fields and values are lists; a refused curve sends none of its points, and a row that
+        // is not a number refuses the whole panel.
         [Theory]
         [InlineData("pnlAPL", "cmdAPL", "txtAPR_Smooth", "6", "Please enter a smooth value which is a multiple of 4!")]
         [InlineData("pnlAPL", "cmdAPL", "txtAPR_Limitation", "120", "Invalid limitation percentage!")]
+        [InlineData("pnlAPL", "cmdAPL", "txtAPR_Smooth txtAPR_Limitation", "12 abc", "Limitation value is not a number!\r\nPlease enter numeric values")]
         [InlineData("pnlRPS_1", "cmdRPS1", "txtRPS_P_1", "0.10", "P/Pn values must be greater than 0.2!")]
-        [InlineData("pnlRPS_2", "cmdRPS2", "txtRPS_U_2", "100", "Please fill in U values in ascending order!")]
-        public void RefusedValueIsNotWritten(string panel, string button, string field, string value, string message)
+        [InlineData("pnlRPS_1", "cmdRPS1", "txtRPS_P_1 txtRPS_P_2", "0.90 0.50", "Please fill in P/Pn values in ascending order!")]
+        [InlineData("pnlRPS_2", "cmdRPS2", "txtRPS_U_1 txtRPS_U_2", "150 100", "Please fill in U values in ascending order!")]
+        public void RefusedValueIsNotWritten(string panel, string button, string fields, string values, string message)
         {
             bus.Select(0);
             Ok(button + "_Read");
             string[] before = Values(panel);
             int seen = w.Dialogs.Messages.Count;
-            Set(field, value);
-            w.Batch(() => w.Click(button + "_Write"));
+            string[] field = fields.Split(' '), value = values.Split(' ');
+            for (int i = 0; i < field.Length; i++)
+                Set(field[i], value[i]);
+            // A refused active power reduction still ends an empty batch; a refused curve starts
+            // none.
+            if (panel == "pnlAPL")
+                w.Batch(() => w.Click(button + "_Write"));
+            else
+                w.Click(button + "_Write");
             Assert.Equal(new[] { message }, w.Dialogs.Messages.Skip(seen));
             Ok(button + "_Read");
             Assert.Equal(before, Values(panel));
