@@ -54,8 +54,8 @@ namespace Aurora_Manager_TL.Tests
         [Fact]
         public void ScanReadsTheFirstSupportedInverterAndSwitchingShowsOnlyTheChosenOnesValues()
         {
-            string zeros = string.Join(",", "211 9 10 111 11 112 38 15 17 114 18 24 23 49 5 47 118 48 117 46 127 45 121 27 4 34 21 22".Split(' ').Select(v => v + "=0"));
-            using (ScannedWindow scanned = new ScannedWindow(3, "1,111111,X,A", "2,222222,2,i,201=8192,202=50000,219=0,115=51020,50=255,122=7936," + zeros,
+            using (ScannedWindow scanned = new ScannedWindow(3, "1,111111,X,A",
+                PowerSettingsBus.Inverter("2,222222,2,i,201=8192", "211 9 10 111 11 112 38 15 17 114 18 115=51020 24 23 49 5 47 118 48 117 46 127 45 121 27 50=255 122=7936 4 34 21 22"),
                 "3,333333,2,e,201=8954,202=50000,211=0,219=0,226=0,10=11000,9=12500,11=8000,112=8000,17=49019,18=51020,115=51020,38=60,15=60,47=100,48=200,117=0,118=0"))
             {
                 MainWindow w = scanned.W;

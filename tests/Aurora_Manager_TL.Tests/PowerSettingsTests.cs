@@ -36,7 +36,7 @@ namespace Aurora_Manager_TL.Tests
             }
         }
 
-        private static string Inverter(string id, string vars)
+        internal static string Inverter(string id, string vars)
         {
             return id + ",202=50000,219=0," + string.Join(",", vars.Split(' ').Select(v => v.Contains("=") ? v : v + "=0"));
         }
