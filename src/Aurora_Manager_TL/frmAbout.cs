@@ -45,6 +45,7 @@ namespace Aurora_Manager_TL
                 if (reg32 != null)
                 {
                     objPath = reg32.GetValue("Path");
+                    reg32.Close();
                 }
                 else
                 {
@@ -57,6 +58,7 @@ namespace Aurora_Manager_TL
                     if (reg32 != null)
                     {
                         objPath = reg32.GetValue("MSInfo");
+                        reg32.Close();
                         if (objPath != null)
                         {
                             strPath = Path.Combine(objPath.ToString(), "MSInfo32.exe");

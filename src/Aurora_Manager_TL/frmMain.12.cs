@@ -74,7 +74,7 @@ namespace Aurora_Manager_TL
                 mini.IniWriteValue("Info", "Name", name);
                 mini.IniWriteValue("Info", "SN", myInverters[thisIndex].SN);
                 mini.IniWriteValue("Info", "Model", myInverters[thisIndex].Model);
-                mini.IniWriteValue("Info", "Model", myInverters[thisIndex].Standard);
+                mini.IniWriteValue("Info", "Standard", myInverters[thisIndex].Standard);
                 mini.IniWriteValue("Info", "Date", DateTime.Now.ToString());
                 mini.IniWriteValue("Info", "Default", isDefault ? "1" : "0");
                 

@@ -554,6 +554,7 @@ namespace Aurora_Manager_TL
                  standard == "A" ||
                  IsInvUS(index) ||
                  (IsInvAU(index) && (IsInvType2(index) || IsInvType1(index))));
+            txtGrid_Time_Conn_2.IsVisible &= !(IsInvRule21(index));
             txtGrid_Time_After_Derating.IsVisible =
                 (standard == "i" ||
                  standard == "f" ||

@@ -140,10 +140,9 @@ namespace Aurora_Manager_TL {
 					NewMessageQueue("Variable: 111", i); i += 1;
 				}
 			}
-			// C# binds & tighter than ||, so IsInvType1 gates only "s"; "e", "W", "i" and "f"
-			// queue variable 9 whatever the inverter type. The matching tests elsewhere in this
-			// method are bracketed, so they gate all three.
-			if (stdId == "e" || stdId == "W" || stdId == "i" || stdId == "f" || stdId == "s" & IsInvType1(thisIndex)) {
+			// IsInvType1 gates "i", "f" and "s", as in the matching tests elsewhere in this
+			// method: their other types queued variable 9 above.
+			if (stdId == "e" || stdId == "W" || (stdId == "i" || stdId == "f" || stdId == "s") & IsInvType1(thisIndex)) {
 				NewMessageQueue("Variable: 9", i); i += 1;
 			} else if ((stdId == "u" || stdId == "A" || IsInvAU(thisIndex))) {
 				NewMessageQueue("Variable: 111", i); i += 1;

@@ -174,7 +174,7 @@ namespace Aurora_Manager_TL
                             i++;
                         }
 
-                        // Type2 units take the frequency delays on 46, 121, 45 and 127; all other
+                        // Type2 units take the frequency delays on 46, 127, 45 and 121; all other
                         // units take them on 97, 167, 98 and 168, in the same order.
                         if (IsInvType2(thisIndex))  //Frequency timeouts
                             NewMessageQueue("Variable Set: 46", i);
@@ -188,7 +188,7 @@ namespace Aurora_Manager_TL
                         myMessage[i].message[4] = (byte)(x % 256);
                         i++;
                         if (IsInvType2(thisIndex))  //Frequency timeouts
-                            NewMessageQueue("Variable Set: 121", i);
+                            NewMessageQueue("Variable Set: 127", i);
                         else
                             NewMessageQueue("Variable Set: 167", i);
                         x = (int)Math.Round(txtGrid_Timeout_f_GG.Value * 100);	
@@ -204,7 +204,7 @@ namespace Aurora_Manager_TL
                         myMessage[i].message[4] = (byte)(x % 256);
                         i++;
                         if (IsInvType2(thisIndex))  //Frequency timeouts
-                            NewMessageQueue("Variable Set: 127", i);
+                            NewMessageQueue("Variable Set: 121", i);
                         else
                             NewMessageQueue("Variable Set: 168", i);
                         x = (int)Math.Round(txtGrid_Timeout_f_LL.Value * 100);  
@@ -373,13 +373,16 @@ namespace Aurora_Manager_TL
                         myMessage[i].message[3] = (byte)(x / 256);
                         myMessage[i].message[4] = (byte)(x % 256);
                         i++;
-                        // Variable 73 uses the 496-based sqrt(3) form for every unit type in this
-                        // standard, while 11 just above uses the squared form on non-Type1 units.
-                        NewMessageQueue("Variable Set: 73", i);
-                        x = (int)Math.Floor(txtGrid_U_L.Value * 32768 / 496 * Math.Sqrt(3));
-                        myMessage[i].message[3] = (byte)(x / 256);
-                        myMessage[i].message[4] = (byte)(x % 256);
-                        i++;
+                        // Variable 73 takes the 496-based sqrt(3) form, and only on Type1 units, as
+                        // 72 above.
+                        if (IsInvType1(thisIndex))
+                        {
+                            NewMessageQueue("Variable Set: 73", i);
+                            x = (int)Math.Floor(txtGrid_U_L.Value * 32768 / 496 * Math.Sqrt(3));
+                            myMessage[i].message[3] = (byte)(x / 256);
+                            myMessage[i].message[4] = (byte)(x % 256);
+                            i++;
+                        }
                         NewMessageQueue("Variable Set: 87", i);
                         if (IsInvType1(thisIndex))
                             x = (int)(txtGrid_U_LL.Value * 32768 / 496);

@@ -103,9 +103,9 @@ namespace Aurora_Manager_TL
                     return;
                 }
                 // The field accepts multiples of 4 and is sent divided by 4, e.g. 8 becomes 2 in
-                // byte 7.
+                // byte 7; a quotient outside 0 to 255 makes byte.Parse throw into the catch below.
                 smooth /= 4;
-                myMessage[i].message[7] = (byte)smooth;
+                myMessage[i].message[7] = byte.Parse(smooth.ToString());
 
                 double limit = txtAPR_Limitation.Value;
                 if ((limit < 0) || (limit > 100))
@@ -540,11 +540,12 @@ namespace Aurora_Manager_TL
 
         /// <summary>
         /// X values come from txtRPS_P_1..4 and Y values from txtRPS_cosphi_1..4, found by name, so
-        /// renaming those controls breaks the lookup. Any thrown check aborts the rest and returns
-        /// false, so the caller sends nothing.
+        /// renaming those controls breaks the lookup. Any thrown check aborts the rest, sets i
+        /// back to where it started and returns false, so no point of the curve is sent.
         /// </summary>
         private bool RPS1_Write(ref int i)
         {
+            int first = i;
             double prevStep = 0;
             float val;
             int val2;
@@ -626,6 +627,7 @@ namespace Aurora_Manager_TL
             catch (Exception err)
             {
                 MessageBox.Show(err.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                i = first;
                 return false;
             }
         }
@@ -703,6 +705,7 @@ namespace Aurora_Manager_TL
 
         private bool RPS2_Write(ref int i)
         {
+            int first = i;
             float val;
             int val2;
             string standardId = myInverters[thisIndex].StandardId;
@@ -777,6 +780,7 @@ namespace Aurora_Manager_TL
             catch (Exception err)
             {
                 MessageBox.Show(err.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                i = first;
                 return false;
             }
         }

@@ -286,12 +286,16 @@ namespace Aurora_Manager_TL
             Graphics formGraphics = this.CreateGraphics();
             Size formSize = this.Size;
             // memoryImage is kept in a field because printDoc_PrintPage draws it later, after the
-            // dialog.
+            // dialog; the previous click's image is released first.
+            if (memoryImage != null)
+                memoryImage.Dispose();
             memoryImage = new Bitmap(formSize.Width, formSize.Height, formGraphics);
+            formGraphics.Dispose();
             Graphics memoryGraphics = Graphics.FromImage(memoryImage);
             // The image is copied from the screen at the form's position, so anything lying over
             // the form is captured too.
             memoryGraphics.CopyFromScreen(this.Location.X, this.Location.Y, 0, 0, formSize);
+            memoryGraphics.Dispose();
             PrintDocument printDoc = new PrintDocument();
             printDoc.PrintPage += new PrintPageEventHandler(printDoc_PrintPage);
             printDialog.Document = printDoc;
@@ -299,6 +303,7 @@ namespace Aurora_Manager_TL
             {
                 printDoc.Print();
             }
+            printDoc.Dispose();
         }
         private void printDoc_PrintPage(object sender, PrintPageEventArgs e)
         {

@@ -288,10 +288,13 @@ namespace Aurora_Manager_TL
 
         private void frmMain_Load(object sender, EventArgs e)
         {
-            // Cancel on the disclaimer only requests closing; the rest of Load still runs,
-            // including the password check and opening the serial port.
+            // Cancel on the disclaimer closes the form and ends Load here, before the password
+            // check and the serial port.
             if (System.Windows.Forms.MessageBox.Show("WARNING!\r\n\r\nUsing this software you can change critical settings of the inverters. Please use it carefully.\r\n\r\nDRAVEVIO will not be responsible for any damage you may cause with it.\r\n\r\nPress \"Ok\" to accept these conditions and continue.","Warning", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk) == DialogResult.Cancel)
+            {
                 this.Close();
+                return;
+            }
 
             // Password form
             String Email = RenviLin.Registry.Registry.Read("Password", "E-Mail", "");
@@ -392,7 +395,7 @@ namespace Aurora_Manager_TL
                 menu[n].Checked = (n == thisIndex);
                 if (menu[n].Checked)
                 {
-                    lblInverter.Text = "SN: " + menu[n].Text + " " + Math.Ceiling(myInverters[n].VNom) + "V";
+                    lblInverter.Text = "SN: " + myInverters[n].SN + " " + Math.Ceiling(myInverters[n].VNom) + "V";
                     if (myInverters[n].IsSplit)
                         lblInverter.Text += " Split Phase";
                     else
@@ -529,13 +532,13 @@ namespace Aurora_Manager_TL
         {
             try
             {
-                // On a parse error the message is shown but the scan still runs with whatever
-                // Address held before.
+                // On a parse error the message is shown and no scan runs.
                 Address = int.Parse(txtAddress.Text);
             }
             catch (Exception ex)
             {
                 System.Windows.Forms.MessageBox.Show(ex.Message, "Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                return;
             }
             RenviLin.Registry.Registry.Write("Settings", "Address", Address.ToString());
             // A single-address scan uses the same range code with min equal to max.
@@ -551,6 +554,7 @@ namespace Aurora_Manager_TL
             catch (Exception ex)
             {
                 System.Windows.Forms.MessageBox.Show(ex.Message, "Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                return;
             }
             RenviLin.Registry.Registry.Write("Settings", "Max Address", Address.ToString());
             // A full scan always starts at address 1.
@@ -590,8 +594,9 @@ namespace Aurora_Manager_TL
             isscanning = true;
             try
             {
-                // The loop counter is a byte, so a maximum of 255 or more would wrap around and
-                // never end. Addresses above 255 are also truncated.
+                // The loop counter is a byte, so after 255 it wraps around to 0, which the progress
+                // bar refuses as below its minimum: the catch below then ends the scan. Addresses
+                // above 255 are not scanned.
                 for (byte n = (byte)progressBar1.Minimum; n <= progressBar1.Maximum; n++)
                 {
                     // Progress-bar updates are marshalled to the UI thread with Invoke because

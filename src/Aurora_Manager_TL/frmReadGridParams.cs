@@ -69,7 +69,7 @@ namespace Aurora_Manager_TL
             txtGrid_Timeout_f_L.IsVisible = (id == "u" || id == "A" || id == "i" || id == "f" || id == "s" || id == "q" || id == "K" || id == "Z");
             txtGrid_Timeout_f_LL.IsVisible = (id == "u" || id == "i" || id == "f" || id == "s" || id == "q" || id == "K" || id == "Z");
  
-            if (id == "u" || id == "A" || id != "q" || ((id == "i" || id == "f" || id == "s" || id == "q" || id == "K" || id == "Z") && !fMain.IsInvType1(index)))
+            if (id == "u" || id == "A" || ((id == "i" || id == "f" || id == "s" || id == "q" || id == "K" || id == "Z") && !fMain.IsInvType1(index)))
             {
                 lblUnits2B.Text = "Timeout [s]";
             }
@@ -252,9 +252,14 @@ namespace Aurora_Manager_TL
             // at that moment is captured as well.
             Graphics g = this.CreateGraphics();
             Size s = this.Size;
+            // The previous click's picture is released before the new one replaces it.
+            if (memoryImage != null)
+                memoryImage.Dispose();
             memoryImage = new Bitmap(s.Width, s.Height, g);
+            g.Dispose();
             Graphics memoryGraphics = Graphics.FromImage(memoryImage);
             memoryGraphics.CopyFromScreen(this.Location.X, this.Location.Y, 0, 0, s);
+            memoryGraphics.Dispose();
             System.Drawing.Printing.PrintDocument pd = new System.Drawing.Printing.PrintDocument();
             pd.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(printDoc_PrintPage);
             printDialog.Document = pd;
@@ -263,6 +268,7 @@ namespace Aurora_Manager_TL
             {
                 pd.Print();
             }
+            pd.Dispose();
 
         }
 

@@ -13,7 +13,8 @@ namespace GDITest
 
         const int blockImageHeight = 10;
 
-        Image blockImage = Resources.block;
+        // One image for all blocks: each Resources.block call makes a new bitmap.
+        static Image blockImage = Resources.block;
 
         short _width;
         short _height;

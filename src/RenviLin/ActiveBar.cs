@@ -25,7 +25,8 @@ namespace RenviLin
             //--------------------------------------------
             //Aggiorna immagini
             Graphics g = e.Graphics;
-            g.FillRectangle(new SolidBrush(BackColor), ClientRectangle);
+            using (SolidBrush back = new SolidBrush(BackColor))
+                g.FillRectangle(back, ClientRectangle);
             byte alpha = 0xff;
             Pen qq = new Pen(Color.FromArgb(alpha, myColor));
             int hscan = mySize / 2;
@@ -37,6 +38,7 @@ namespace RenviLin
             {
                 g.DrawLine(qq, hscan + x, 0, hscan + x, wscan);
                 g.DrawLine(qq, hscan - x, 0, hscan - x, wscan);
+                qq.Dispose();
                 qq = new Pen(Color.FromArgb(alpha, myColor));
                 if (x % 2 == 0)
                 {
@@ -173,8 +175,11 @@ namespace RenviLin
             }
             set
             {
+                // Max stays above Min, as Min stays below Max, so the range is never 0.
                 if (value < 1)
                     value = 1;
+                if (value <= myMin)
+                    value = myMin + 1;
                 myMax = value;
                 updatePerc();
                 updateBar();

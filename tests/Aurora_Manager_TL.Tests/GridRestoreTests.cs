@@ -17,10 +17,13 @@ namespace Aurora_Manager_TL.Tests
             // Address 2: standard "e" on model 2 (Type2), holding the variables its grid read and
             // grid write use (the read shows 10 as U>, the write sends U> as 10). Address 3: the US
             // standard "A" on model 2, holding those its grid read uses only: 124, 111 and 123 all
-            // give U> 240.00, 115 gives f> 51.00.
+            // give U> 240.00, 115 gives f> 51.00. Address 4: standard "u" on model 2, address 5:
+            // standard "i" on model 2 (showing the curves), each holding what it reads and writes.
             public Bench()
-                : base(3, "2,111111,2,e,201=8954,202=50000,211=0,219=0,226=0,10=11000,9=12500,111=12500,11=8000,112=8000,17=49019,18=51020,115=51020,38=60,15=60,47=100,48=200,117=0,118=0",
-                "3,222222,2,A,201=8954,202=50000,211=0,219=0,124=9749,111=9749,123=9749,112=52083,17=49019,114=48076,18=51020,115=49020,38=60,15=60,34=150,39=160")
+                : base(5, "2,111111,2,e,201=8954,202=50000,211=0,219=0,226=0,10=11000,9=12500,111=12500,11=8000,112=8000,17=49019,18=51020,115=51020,38=60,15=60,47=100,48=200,117=0,118=0",
+                "3,222222,2,A,201=8954,202=50000,211=0,219=0,124=9749,111=9749,123=9749,112=52083,17=49019,114=48076,18=51020,115=49020,38=60,15=60,34=150,39=160",
+                PowerSettingsBus.Inverter("4,444444,2,u,201=8954", "211 9 10 111 11 112 38 15 17 114 18 115 47 48 117 118 46 121 45 127"),
+                PowerSettingsBus.Inverter("5,555555,2,i,201=8192", "211 9 10 111 11 112 38 15 17 114 18 115 24 23 49 5 47 118 48 117 46 127 45 121 27 50 122 4 34 21 22"))
             {
             }
         }
@@ -68,6 +71,35 @@ namespace Aurora_Manager_TL.Tests
             return w.Ui(() => Application.OpenForms.OfType<T>().First());
         }
 
+        /// <summary>
+        /// Copies the inverter's default settings (file name prefix SN_model_standard) to saved
+        /// settings of the given name, for a test to change.
+        /// </summary>
+        private Ini.IniFile SaveAs(string prefix, string name)
+        {
+            string file = Path.Combine(w.RestoreDir, prefix + "_2000-01-01 00.00.00.cfg");
+            File.Copy(Path.Combine(w.RestoreDir, prefix + "_default.cfg"), file, true);
+            Ini.IniFile ini = new Ini.IniFile(file);
+            ini.IniWriteValue("Info", "Name", name);
+            return ini;
+        }
+
+        /// <summary>
+        /// Chooses the saved settings of the given name in Load settings and waits until they are
+        /// written.
+        /// </summary>
+        private string Load(string name)
+        {
+            ToolStripItem load = w.Get<ToolStripItem>("loadSettingsToolStripMenuItem");
+            frmRestore dlg = Open<frmRestore>(() => load.PerformClick());
+            return w.Batch(() =>
+            {
+                ListView files = (ListView)dlg.Controls["lstFiles"];
+                files.Items.Cast<ListViewItem>().Single(i => i.Text == name).Selected = true;
+                ((Button)dlg.Controls["cmdOk"]).PerformClick();
+            });
+        }
+
         private void SetValidGridValues()
         {
             Set("txtGrid_U_GG", "264.00", "txtGrid_U_G", "240.00", "txtGrid_U_L", "200.00", "txtGrid_f_G", "51.00", "txtGrid_f_L", "49.00",
@@ -94,6 +126,21 @@ namespace Aurora_Manager_TL.Tests
             Assert.Equal("Communication ok", w.Batch(() => w.Click("cmdGrid_Read")));
             Assert.Equal("240.00", Text("txtGrid_U_G"));
             Assert.Equal(messages, w.Dialogs.Messages.Count);
+        }
+
+        // As every type 2 inverter, one under standard "u" takes the delays of f>> and f<< on
+        // variables 127 and 121.
+        [Fact]
+        public void UStandardWritesTheFrequencyDelaysOfAType2InverterToTheirVariables()
+        {
+            Select(2);
+            SetUsGridValues();
+            Set("txtGrid_Timeout_f_GG", "2.00", "txtGrid_Timeout_f_LL", "3.00", "txtGrid_Timeout_U_G", "100", "txtGrid_Timeout_U_GG", "100",
+                "txtGrid_Timeout_U_L", "200", "txtGrid_Timeout_U_LL", "200");
+            Assert.Equal("Communication ok", w.Batch(() => w.Click("cmdGrid_Write")));
+            txMessageStruct[] sent = w.Get<txMessageStruct[]>("myMessage");
+            Func<string, int> value = v => sent.Where(m => m.command == "Variable Set: " + v).Select(m => m.message[3] * 256 + m.message[4]).Single();
+            Assert.Equal(new[] { 200, 300 }, new[] { value("127"), value("121") });
         }
 
         [Fact]
@@ -185,24 +232,31 @@ namespace Aurora_Manager_TL.Tests
         public void LoadSettingsPutsTheValuesIntoThePanelsAndWritesThem()
         {
             Select(0);
-            string file = Path.Combine(w.RestoreDir, "111111_2_101_2000-01-01 00.00.00.cfg");
-            File.Copy(defaultFile, file, true);
-            Ini.IniFile ini = new Ini.IniFile(file);
-            ini.IniWriteValue("Info", "Name", "Loaded");
+            Ini.IniFile ini = SaveAs("111111_2_101", "Loaded");
             ini.IniWriteValue("Grid Parameters", "(txt) Grid U G", "240.00");
             ini.IniWriteValue("Grid Parameters", "(txt) Grid U GG", "264.00");
-            ToolStripItem load = w.Get<ToolStripItem>("loadSettingsToolStripMenuItem");
-            frmRestore dlg = Open<frmRestore>(() => load.PerformClick());
-            Assert.Equal("Communication ok", w.Batch(() =>
-            {
-                ListView files = (ListView)dlg.Controls["lstFiles"];
-                files.Items.Cast<ListViewItem>().Single(i => i.Text == "Loaded").Selected = true;
-                ((Button)dlg.Controls["cmdOk"]).PerformClick();
-            }));
+            Assert.Equal("Communication ok", Load("Loaded"));
             Assert.Equal("264.00", Text("txtGrid_U_GG"));
             Set("txtGrid_U_G", "");
             Assert.Equal("Communication ok", w.Batch(() => w.Click("cmdGrid_Read")));
             Assert.Equal("240.00", Text("txtGrid_U_G"));
+        }
+
+        // A curve that its Write would refuse is refused on loading too: none of its points is sent.
+        [Fact]
+        public void LoadSettingsSendsNoPointOfARefusedCurve()
+        {
+            Select(3);
+            Assert.Equal("Communication ok", w.Batch(() => w.Click("cmdRPS1_Read")));
+            string before = Text("txtRPS_P_1");
+            Ini.IniFile ini = SaveAs("555555_2_105", "Refused");
+            ini.IniWriteValue("Reactive Power Curve 1", "(txt) RPS P 1", "0.90");
+            ini.IniWriteValue("Reactive Power Curve 1", "(txt) RPS P 2", "0.50");
+            int seen = w.Dialogs.Messages.Count;
+            Load("Refused");
+            Assert.Contains("Please fill in P/Pn values in ascending order!", w.Dialogs.Messages.Skip(seen));
+            Assert.Equal("Communication ok", w.Batch(() => w.Click("cmdRPS1_Read")));
+            Assert.Equal(before, Text("txtRPS_P_1"));
         }
 
         [Fact]

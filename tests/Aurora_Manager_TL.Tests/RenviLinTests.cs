@@ -16,6 +16,23 @@ namespace Aurora_Manager_TL.Tests
             Assert.Equal("2", RenviLin.Registry.Registry.Read("Missing " + Guid.NewGuid(), "Address", "2"));
         }
 
+        // As the README's example; Max set to Min or below stays above it.
+        [Fact]
+        public void ActiveBarStandsAtItsValueBetweenMinAndMax()
+        {
+            using (ActiveBar bar = new ActiveBar())
+            {
+                bar.Min = 0;
+                bar.Max = 1000;
+                bar.Value = 250;
+                Assert.Equal(25, bar.Perc);
+                bar.Min = 600;
+                bar.Max = 600;
+                Assert.Equal(601, bar.Max);
+                Assert.Equal(0, bar.Perc);
+            }
+        }
+
         [Fact]
         public void InputBoxGivesTheTypedNameOnOk()
         {
