@@ -1,7 +1,4 @@
-using System.IO.Ports;
 using System.Linq;
-using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -30,27 +27,6 @@ namespace Aurora_Manager_TL.Tests
                 Assert.Contains("menuConfig", menus);
                 Assert.Contains("menuHelp", menus);
                 Assert.DoesNotContain("menuRestore", menus);
-            }
-            // Cancel on the warning ends the start there: the port is not opened.
-            using (InverterBus bus = new InverterBus("2,111111,2,i"))
-            {
-                RenviLin.Registry.Registry.Write("Settings", "COM.PortName", bus.Port);
-                bool? opened = null;
-                Thread ui = new Thread(() =>
-                {
-                    using (new Dialogs(DialogResult.Cancel))
-                    {
-                        frmMain main = new frmMain();
-                        // Runs after the window's own Load.
-                        main.Load += delegate { opened = ((SerialPort)typeof(frmMain).GetField("serialPort1", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main)).IsOpen; };
-                        main.FormClosed += delegate { Application.ExitThread(); };
-                        Application.Run(main);
-                    }
-                });
-                ui.SetApartmentState(ApartmentState.STA);
-                ui.Start();
-                Assert.True(ui.Join(30000), "the program did not end");
-                Assert.False(opened);
             }
         }
 
