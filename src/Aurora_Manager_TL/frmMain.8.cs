@@ -2195,10 +2195,10 @@ namespace Aurora_Manager_TL
             }
 
 
-            // Byte 0 of every reply is checked as a status code, except in the serial number
-            // reply, which starts with data bytes. Codes 0x33 to 0x3A are logged under the command
-            // name. Zero and codes 0x2D to 0x32 are treated as normal.
-            switch (thisCommand == "Serial Number Reading" ? 0 : MessageReceived[0])
+            // Byte 0 of every reply is checked as a status code, except in the serial number and
+            // part number replies, which start with data bytes. Codes 0x33 to 0x3A are logged
+            // under the command name. Zero and codes 0x2D to 0x32 are treated as normal.
+            switch (thisCommand == "Serial Number Reading" || thisCommand == "P/N Reading" ? 0 : MessageReceived[0])
             {
                 case 0x33:
                     {
