@@ -12,7 +12,7 @@ namespace Aurora_Manager_TL
 {
     public partial class frmMain : Form
     {
-        //'-------------Interpretation of the command''-------------
+        // Interpretation of the command
         private void Interprete(byte[] MessageReceived)
         {
             // The reply is matched to the inverter at the current bus address. If that address is
@@ -35,12 +35,12 @@ namespace Aurora_Manager_TL
             string stdId = "";
             // The grid standard letter is captured once, before the switch. A "Version Reading"
             // reply that changes StandardId only affects the stdId tests from the next reply on.
-            if ((thisIndex < (int)myInverters.Count))
+            if (thisIndex < myInverters.Count)
             {
                 stdId = myInverters[thisIndex].StandardId;
             }
 
-            //'<RX bytes>'
+            // RX bytes
             if (lblDebug.Visible)
             {
                 // The debug label shows the raw reply as decimal byte values separated by spaces,
@@ -55,13 +55,13 @@ namespace Aurora_Manager_TL
                 lblDebug.Text += "RX: " + tb.ToString() + "\r\n";
             }
 
-            //'</RX bytes>'
+            // end of RX bytes
             try
             {
                 // Every branch sits inside a try with an empty catch. A short reply, a bad index
                 // or a control error skips the rest of that branch silently, but the display
                 // refresh and the signal at the end still run.
-                switch (thisCommand ?? "")
+                switch (thisCommand)
                 {
                     case "Serial Number Reading":
                         {
@@ -93,9 +93,9 @@ namespace Aurora_Manager_TL
                                     // follows relies on this, because it writes to LastInverter
                                     // rather than to thisIndex.
                                     myInverters.AddInverter(cAddress, false);
-                                    var withBlock = myInverters.LastInverter;
-                                    withBlock.SN = sns;
-                                    withBlock.Description = "";
+                                    var inv = myInverters.LastInverter;
+                                    inv.SN = sns;
+                                    inv.Description = "";
                                 }
                             }
 
@@ -140,9 +140,9 @@ namespace Aurora_Manager_TL
                             {
                                 // The linear scale gives 496 V at full scale. For example, a raw
                                 // value of 16384 gives 16384*496/32768 = 248.00 V.
-                                float var201volts = (float)(var201raw * 496f / 32768f);
+                                float var201volts = var201raw * 496f / 32768f;
                                 GridValues.grid_U_nom = var201volts.ToString("0.00");
-                                myInverters[thisIndex].VNom = (float)(var201raw * 496f / 32768f);
+                                myInverters[thisIndex].VNom = var201raw * 496f / 32768f;
                             }
                             else
                             {
@@ -219,31 +219,31 @@ namespace Aurora_Manager_TL
                                 // Model and type are written to LastInverter. This only lines up
                                 // with thisIndex when the version is read right after the
                                 // serial-number scan added that inverter.
-                                var withBlock = myInverters.LastInverter;
+                                var inv = myInverters.LastInverter;
                                 // Reply byte 2 is a model letter, and upper and lower case stand
                                 // for different models. The Type number set here drives the
                                 // IsInvType1 and IsInvRule21 style checks used elsewhere.
-                                withBlock.ModelId = char.ConvertFromUtf32(MessageReceived[2]);
-                                switch (withBlock.ModelId)
+                                inv.ModelId = char.ConvertFromUtf32(MessageReceived[2]);
+                                switch (inv.ModelId)
                                 {
                                     case "i":
                                         {
-                                            withBlock.Model = "PVI-2000";
-                                            withBlock.Type = 1;
+                                            inv.Model = "PVI-2000";
+                                            inv.Type = 1;
                                             break;
                                         }
 
                                     case "I":
                                         {
-                                            withBlock.Model = "PVI-3600";
-                                            withBlock.Type = 1;
+                                            inv.Model = "PVI-3600";
+                                            inv.Type = 1;
                                             break;
                                         }
 
                                     case "o":
                                         {
-                                            withBlock.Model = "PVI-2000-OUTD";
-                                            withBlock.Type = 2;
+                                            inv.Model = "PVI-2000-OUTD";
+                                            inv.Type = 2;
                                             break;
                                         }
 
@@ -253,135 +253,134 @@ namespace Aurora_Manager_TL
                                             // reply byte 4 is "N".
                                             if (char.ConvertFromUtf32(MessageReceived[4]) == "N")
                                             {
-                                                withBlock.Model = "PVI-3000-OUTD";
+                                                inv.Model = "PVI-3000-OUTD";
                                             }
                                             else
                                             {
-                                                withBlock.Model = "PVI-3600-OUTD";
+                                                inv.Model = "PVI-3600-OUTD";
                                             }
 
-                                            withBlock.Type = 2;
+                                            inv.Type = 2;
                                             break;
                                         }
 
                                     case "1":
                                         {
-                                            withBlock.Model = "PVI-3.0-OUTD";
-                                            withBlock.Type = 3;
+                                            inv.Model = "PVI-3.0-OUTD";
+                                            inv.Type = 3;
                                             break;
                                         }
 
                                     case "2":
                                         {
-                                            withBlock.Model = "PVI-3.8-OUTD";
-                                            withBlock.Type = 3;
+                                            inv.Model = "PVI-3.8-OUTD";
+                                            inv.Type = 3;
                                             break;
                                         }
 
                                     case "3":
                                         {
-                                            withBlock.Model = "PVI-3.6-OUTD";
-                                            withBlock.Type = 3;
+                                            inv.Model = "PVI-3.6-OUTD";
+                                            inv.Type = 3;
                                             break;
                                         }
 
                                     case "4":
                                         {
-                                            withBlock.Model = "PVI-4.2-OUTD";
-                                            withBlock.Type = 3;
+                                            inv.Model = "PVI-4.2-OUTD";
+                                            inv.Type = 3;
                                             break;
                                         }
 
                                     case "5":
                                         {
-                                            withBlock.Model = "PVI-5000-OUTD";
-                                            withBlock.Type = 5;
+                                            inv.Model = "PVI-5000-OUTD";
+                                            inv.Type = 5;
                                             break;
                                         }
 
                                     case "6":
                                         {
-                                            withBlock.Model = "PVI-6000-OUTD";
-                                            withBlock.Type = 5;
+                                            inv.Model = "PVI-6000-OUTD";
+                                            inv.Type = 5;
                                             break;
                                         }
 
                                     case "P":
                                         {
-                                            withBlock.Model = "3-PHASE INTERFACE";
-                                            withBlock.Type = 0;
+                                            inv.Model = "3-PHASE INTERFACE";
+                                            inv.Type = 0;
                                             break;
                                         }
 
                                     case "C":
                                         {
                                             {
-                                                var withBlock1 = withBlock;
                                                 // The module rating is chosen from the part number,
                                                 // which must already have been read for this
                                                 // inverter. Otherwise PN is null and the default
                                                 // rating is used.
-                                                switch (withBlock1.PN ?? "")
+                                                switch (inv.PN)
                                                 {
                                                     case "-3M04-":
                                                     case "-3M05-":
                                                     case "-3L07-":
                                                         {
-                                                            withBlock.Model = "PVI-MODULE-55.0";
+                                                            inv.Model = "PVI-MODULE-55.0";
                                                             break;
                                                         }
 
                                                     default:
                                                         {
-                                                            withBlock.Model = "PVI-MODULE-50";
+                                                            inv.Model = "PVI-MODULE-50";
                                                             break;
                                                         }
                                                 }
                                             }
 
-                                            withBlock.Type = 255;
+                                            inv.Type = 255;
                                             break;
                                         }
 
                                     case "X":
                                         {
-                                            withBlock.Model = "PVI-10.0-OUTD";
-                                            withBlock.Type = 4;
+                                            inv.Model = "PVI-10.0-OUTD";
+                                            inv.Type = 4;
                                             break;
                                         }
 
                                     case "D":
                                         {
-                                            withBlock.Model = "PVI-12.5-OUTD";
-                                            withBlock.Type = 4;
+                                            inv.Model = "PVI-12.5-OUTD";
+                                            inv.Type = 4;
                                             break;
                                         }
 
                                     case "H":
                                         {
-                                            withBlock.Model = "PVI-4.6-I-OUTD";
-                                            withBlock.Type = 3;
+                                            inv.Model = "PVI-4.6-I-OUTD";
+                                            inv.Type = 3;
                                             break;
                                         }
 
                                     case "h":
                                         {
-                                            withBlock.Model = "PVI-3.8-I-OUTD";
-                                            withBlock.Type = 3;
+                                            inv.Model = "PVI-3.8-I-OUTD";
+                                            inv.Type = 3;
                                             break;
                                         }
 
                                     case "j":
                                         {
-                                            withBlock.Model = "PVI-1700-IND";
-                                            withBlock.Type = 3;
+                                            inv.Model = "PVI-1700-IND";
+                                            inv.Type = 3;
                                             break;
                                         }
 
                                     case "J":
                                         {
-                                            withBlock.Model = "PVI-1700-OUTD";
-                                            withBlock.Type = 3;
+                                            inv.Model = "PVI-1700-OUTD";
+                                            inv.Type = 3;
                                             break;
                                         }
 
@@ -390,8 +389,8 @@ namespace Aurora_Manager_TL
                                     case "V":
                                     case "Z":
                                         {
-                                            withBlock.Model = "PVI-12.5-I-OUTD";
-                                            withBlock.Type = 4;
+                                            inv.Model = "PVI-12.5-I-OUTD";
+                                            inv.Type = 4;
                                             break;
                                         }
 
@@ -401,43 +400,43 @@ namespace Aurora_Manager_TL
                                     case "z":
                                     case "w":
                                         {
-                                            withBlock.Model = "PVI-10.0-I-OUTD";
-                                            withBlock.Type = 4;
+                                            inv.Model = "PVI-10.0-I-OUTD";
+                                            inv.Type = 4;
                                             break;
                                         }
 
                                     case "M":
                                         {
-                                            withBlock.Model = "PVI-CENTRAL-250";
-                                            withBlock.Type = 0;
+                                            inv.Model = "PVI-CENTRAL-250";
+                                            inv.Type = 0;
                                             break;
                                         }
 
                                     case "Y":
                                         {
-                                            withBlock.Model = "PVI-TRIO-30-OUTD";
-                                            withBlock.Type = 6;
+                                            inv.Model = "PVI-TRIO-30-OUTD";
+                                            inv.Type = 6;
                                             break;
                                         }
 
                                     case "y":
                                         {
-                                            withBlock.Model = "PVI-TRIO-20-OUTD";
-                                            withBlock.Type = 6;
+                                            inv.Model = "PVI-TRIO-20-OUTD";
+                                            inv.Type = 6;
                                             break;
                                         }
 
                                     case "G":
                                         {
-                                            withBlock.Model = "UNO-2.5-I";
-                                            withBlock.Type = 7;
+                                            inv.Model = "UNO-2.5-I";
+                                            inv.Type = 7;
                                             break;
                                         }
 
                                     case "g":
                                         {
-                                            withBlock.Model = "UNO-2.0-I";
-                                            withBlock.Type = 7;
+                                            inv.Model = "UNO-2.0-I";
+                                            inv.Type = 7;
                                             break;
                                         }
 
@@ -445,286 +444,286 @@ namespace Aurora_Manager_TL
                                     case "B":
                                     case "A":
                                         {
-                                            withBlock.Model = "PVI-CENTRAL-350";
-                                            withBlock.Type = 8;
+                                            inv.Model = "PVI-CENTRAL-350";
+                                            inv.Type = 8;
                                             break;
                                         }
 
                                     default:
                                         {
-                                            withBlock.Model = "PVI-????";
-                                            withBlock.Type = 0;
+                                            inv.Model = "PVI-????";
+                                            inv.Type = 0;
                                             break;
                                         }
                                 }
 
 
                                 // Standard
-                                withBlock.StandardId = char.ConvertFromUtf32(MessageReceived[3]);
-                                switch (withBlock.StandardId)
+                                inv.StandardId = char.ConvertFromUtf32(MessageReceived[3]);
+                                switch (inv.StandardId)
                                 {
                                     case "A":
                                         {
-                                            withBlock.Standard = "UL1741";
-                                            withBlock.Model += "-US";
+                                            inv.Standard = "UL1741";
+                                            inv.Model += "-US";
                                             break;
                                         }
 
                                     case "E":
                                         {
-                                            withBlock.Standard = "VDE0126";
-                                            withBlock.Model += "-DE";
+                                            inv.Standard = "VDE0126";
+                                            inv.Model += "-DE";
                                             break;
                                         }
 
                                     case "F":
                                         {
-                                            withBlock.Standard = "VDE0126";
-                                            withBlock.Model += "-FR";
+                                            inv.Standard = "VDE0126";
+                                            inv.Model += "-FR";
                                             break;
                                         }
 
                                     case "f":
                                         {
-                                            withBlock.Standard = "VDE0126-PR";
-                                            withBlock.Model += "-FR";
+                                            inv.Standard = "VDE0126-PR";
+                                            inv.Model += "-FR";
                                             break;
                                         }
 
                                     case "S":
                                         {
-                                            withBlock.Standard = "RD 1663";
-                                            withBlock.Model += "-ES";
+                                            inv.Standard = "RD 1663";
+                                            inv.Model += "-ES";
                                             break;
                                         }
 
                                     case "I":
                                         {
-                                            withBlock.Standard = "ENEL DK 5950";
-                                            withBlock.Model += "-IT";
+                                            inv.Standard = "ENEL DK 5950";
+                                            inv.Model += "-IT";
                                             break;
                                         }
 
                                     case "U":
                                         {
-                                            withBlock.Standard = "UK G83";
-                                            withBlock.Model += "-UK";
+                                            inv.Standard = "UK G83";
+                                            inv.Model += "-UK";
                                             break;
                                         }
 
                                     case "Z":
                                         {
-                                            withBlock.Standard = "Brazil";
-                                            withBlock.Model += "-BZ";
+                                            inv.Standard = "Brazil";
+                                            inv.Model += "-BZ";
                                             break;
                                         }
 
                                     case "K":
                                         {
-                                            withBlock.Standard = "AS 4777";
-                                            withBlock.Model += "-AU";
+                                            inv.Standard = "AS 4777";
+                                            inv.Model += "-AU";
                                             break;
                                         }
 
                                     case "q":
                                         {
-                                            withBlock.Standard = "AS 4777";
-                                            withBlock.Model += "-AU";
+                                            inv.Standard = "AS 4777";
+                                            inv.Model += "-AU";
                                             break;
                                         }
 
                                     case "R":
                                         {
-                                            withBlock.Standard = "EN50438";
-                                            withBlock.Model += "-IE";
+                                            inv.Standard = "EN50438";
+                                            inv.Model += "-IE";
                                             break;
                                         }
 
                                     case "B":
                                         {
-                                            withBlock.Standard = "VDE Belgium Model";
-                                            withBlock.Model += "-BE";
+                                            inv.Standard = "VDE Belgium Model";
+                                            inv.Model += "-BE";
                                             break;
                                         }
 
                                     case "m":
                                         {
-                                            withBlock.Standard = "BELGIUM C10-100";
-                                            withBlock.Model += "-BE";
+                                            inv.Standard = "BELGIUM C10-100";
+                                            inv.Model += "-BE";
                                             break;
                                         }
 
                                     case "M":
                                         {
-                                            withBlock.Standard = "BELGIUM C10-110";
-                                            withBlock.Model += "-BE";
+                                            inv.Standard = "BELGIUM C10-110";
+                                            inv.Model += "-BE";
                                             break;
                                         }
 
                                     case "O":
                                         {
-                                            withBlock.Standard = "Korea";
-                                            withBlock.Model += "-KR";
+                                            inv.Standard = "Korea";
+                                            inv.Model += "-KR";
                                             break;
                                         }
 
                                     case "G":
                                         {
-                                            withBlock.Standard = "VDE Greece Model";
-                                            withBlock.Model += "-GR";
+                                            inv.Standard = "VDE Greece Model";
+                                            inv.Model += "-GR";
                                             break;
                                         }
 
                                     case "T":
                                         {
-                                            withBlock.Standard = "Taiwan";
-                                            withBlock.Model += "-TW";
+                                            inv.Standard = "Taiwan";
+                                            inv.Model += "-TW";
                                             break;
                                         }
 
                                     case "C":
                                         {
-                                            withBlock.Standard = "Czech Republic";
-                                            withBlock.Model += "-CZ";
+                                            inv.Standard = "Czech Republic";
+                                            inv.Model += "-CZ";
                                             break;
                                         }
 
                                     case "Q":
                                         {
-                                            withBlock.Standard = "People’s Republic of China";
-                                            withBlock.Model += "-CN";
+                                            inv.Standard = "People’s Republic of China";
+                                            inv.Model += "-CN";
                                             break;
                                         }
 
                                     case "a":
                                         {
-                                            withBlock.Standard = "UL1741";
-                                            withBlock.Model += "-US";
+                                            inv.Standard = "UL1741";
+                                            inv.Model += "-US";
                                             break;
                                         }
 
                                     case "b":
                                         {
-                                            withBlock.Standard = "UL1741";
-                                            withBlock.Model += "-US";
+                                            inv.Standard = "UL1741";
+                                            inv.Model += "-US";
                                             break;
                                         }
 
                                     case "c":
                                         {
-                                            withBlock.Standard = "UL1741";
-                                            withBlock.Model += "-US";
+                                            inv.Standard = "UL1741";
+                                            inv.Model += "-US";
                                             break;
                                         }
 
                                     case "X":
                                         {
-                                            withBlock.Standard = "Debug Standard 1";
+                                            inv.Standard = "Debug Standard 1";
                                             // A few standards leave the model name unsuffixed. The
                                             // ?? only keeps the name from being null.
-                                            withBlock.Model = withBlock.Model ?? "";
+                                            inv.Model = inv.Model ?? "";
                                             break;
                                         }
 
                                     case "x":
                                         {
-                                            withBlock.Standard = "Debug Standard 2";
-                                            withBlock.Model = withBlock.Model ?? "";
+                                            inv.Standard = "Debug Standard 2";
+                                            inv.Model = inv.Model ?? "";
                                             break;
                                         }
 
                                     case "u":
                                         {
-                                            withBlock.Standard = "UK-G59";
-                                            withBlock.Model += "-UK";
+                                            inv.Standard = "UK-G59";
+                                            inv.Model += "-UK";
                                             break;
                                         }
 
                                     case "k":
                                         {
-                                            withBlock.Standard = "Israel – Derived from AS 4777";
-                                            withBlock.Model += "-IL";
+                                            inv.Standard = "Israel – Derived from AS 4777";
+                                            inv.Model += "-IL";
                                             break;
                                         }
 
                                     case "W":
                                         {
-                                            withBlock.Standard = "BDEW";
-                                            withBlock.Model += "-DE";
+                                            inv.Standard = "BDEW";
+                                            inv.Model += "-DE";
                                             break;
                                         }
 
                                     case "H":
                                         {
-                                            withBlock.Standard = "Hungary";
-                                            withBlock.Model += "-HU";
+                                            inv.Standard = "Hungary";
+                                            inv.Model += "-HU";
                                             break;
                                         }
 
                                     case "o":
                                         {
-                                            withBlock.Standard = "Corsica";
-                                            withBlock.Model = withBlock.Model ?? "";
+                                            inv.Standard = "Corsica";
+                                            inv.Model = inv.Model ?? "";
                                             break;
                                         }
 
                                     case "P":
                                         {
-                                            withBlock.Standard = "Portugal";
-                                            withBlock.Model += "-PT";
+                                            inv.Standard = "Portugal";
+                                            inv.Model += "-PT";
                                             break;
                                         }
 
                                     case "e":
                                         {
-                                            withBlock.Standard = "VDE AR-N-4105";
-                                            withBlock.Model = withBlock.Model ?? "";
+                                            inv.Standard = "VDE AR-N-4105";
+                                            inv.Model = inv.Model ?? "";
                                             break;
                                         }
 
                                     case "N":
                                         {
-                                            withBlock.Standard = "Romania";
-                                            withBlock.Model = withBlock.Model ?? "";
+                                            inv.Standard = "Romania";
+                                            inv.Model = inv.Model ?? "";
                                             break;
                                         }
 
                                     case "i":
                                     case "j":
                                         {
-                                            withBlock.Standard = "CEI 0-21";
-                                            withBlock.Model += "-IT";
+                                            inv.Standard = "CEI 0-21";
+                                            inv.Model += "-IT";
                                             // Letters "i" and "j" are both stored as "i", so every
                                             // later stdId test only needs to check for "i".
-                                            withBlock.StandardId = "i";
+                                            inv.StandardId = "i";
                                             break;
                                         }
 
                                     case "s":
                                         {
-                                            withBlock.Standard = "Slovenia";
-                                            withBlock.Model += "-SI";
+                                            inv.Standard = "Slovenia";
+                                            inv.Model += "-SI";
                                             break;
                                         }
 
                                     case "r":
                                         {
-                                            withBlock.Standard = "South Africa";
-                                            withBlock.Model += "-SA";
+                                            inv.Standard = "South Africa";
+                                            inv.Model += "-SA";
                                             break;
                                         }
 
                                     case "t":
                                         {
-                                            withBlock.Standard = "Turkey HV";
-                                            withBlock.Model += "-TR";
+                                            inv.Standard = "Turkey HV";
+                                            inv.Model += "-TR";
                                             break;
                                         }
 
                                     case "Y":
                                         {
-                                            withBlock.Standard = "Turkey LV";
-                                            withBlock.Model += "-TR";
+                                            inv.Standard = "Turkey LV";
+                                            inv.Model += "-TR";
                                             break;
                                         }
 
@@ -732,7 +731,7 @@ namespace Aurora_Manager_TL
                                         {
                                             // An unknown letter is shown as the standard name
                                             // itself, and no suffix is added.
-                                            withBlock.Standard = withBlock.StandardId;
+                                            inv.Standard = inv.StandardId;
                                             break;
                                         }
                                 }
@@ -740,18 +739,18 @@ namespace Aurora_Manager_TL
 
                                 // Wind
                                 string windText = char.ConvertFromUtf32(MessageReceived[5]);
-                                switch (windText ?? "")
+                                switch (windText)
                                 {
                                     case "W":
                                         {
-                                            withBlock.Wind = true;
-                                            withBlock.Model += "-W";
+                                            inv.Wind = true;
+                                            inv.Model += "-W";
                                             break;
                                         }
 
                                     default:
                                         {
-                                            withBlock.Wind = false;
+                                            inv.Wind = false;
                                             break;
                                         }
                                 }
@@ -764,9 +763,7 @@ namespace Aurora_Manager_TL
                         {
                             // The part number is the first six reply bytes taken as characters,
                             // unlike most replies, whose data starts at byte 2.
-                            string[] part = new string[] { char.ConvertFromUtf32(MessageReceived[0]), char.ConvertFromUtf32(MessageReceived[1]), char.ConvertFromUtf32(MessageReceived[2]), char.ConvertFromUtf32(MessageReceived[3]), char.ConvertFromUtf32(MessageReceived[4]), char.ConvertFromUtf32(MessageReceived[5]) };
-                            string partNumber = part[0] + part[1] + part[2] + part[3] + part[4] + part[5];
-                            myInverters[thisIndex].PN = partNumber;
+                            myInverters[thisIndex].PN = char.ConvertFromUtf32(MessageReceived[0]) + char.ConvertFromUtf32(MessageReceived[1]) + char.ConvertFromUtf32(MessageReceived[2]) + char.ConvertFromUtf32(MessageReceived[3]) + char.ConvertFromUtf32(MessageReceived[4]) + char.ConvertFromUtf32(MessageReceived[5]);
                             break;
                         }
 
@@ -949,17 +946,17 @@ namespace Aurora_Manager_TL
                         {
                             int vGUn = MessageReceived[2] * 256 + MessageReceived[3];
                             {
-                                var withBlock = myInverters[thisIndex];
+                                var inv = myInverters[thisIndex];
                                 // For Rule21 devices the value always goes to grid_U_G, doubled
                                 // when split-phase. The break then leaves the case before the
                                 // type-1 and standard tests run.
                                 if (IsInvRule21(thisIndex))
                                 {
-                                    float val = (float)(System.Math.Sqrt((vGUn / 32768f)) * GetScaler(withBlock.StandardId));
+                                    float val = (float)(System.Math.Sqrt((vGUn / 32768f)) * GetScaler(inv.StandardId));
                                     GridValues.grid_U_G = val.ToString("0.00");
-                                    if (withBlock.IsSplit)
+                                    if (inv.IsSplit)
                                     {
-                                        double val2 = 2d * (System.Math.Sqrt((vGUn / 32768f)) * GetScaler(withBlock.StandardId));
+                                        double val2 = 2d * (System.Math.Sqrt((vGUn / 32768f)) * GetScaler(inv.StandardId));
                                         GridValues.grid_U_G = val2.ToString("0.00");
                                     }
 
@@ -975,12 +972,12 @@ namespace Aurora_Manager_TL
                                     // instead of grid_U_G.
                                     if (stdId == "e" || stdId == "W" || (stdId == "i" || stdId == "f" || stdId == "s") && IsInvType1(thisIndex))
                                     {
-                                        float val = (float)(vGUn * 496f / 32768f);
+                                        float val = vGUn * 496f / 32768f;
                                         GridValues.grid_U_GG = val.ToString("0.00");
                                     }
                                     else
                                     {
-                                        float val = (float)(vGUn * 496f / 32768f);
+                                        float val = vGUn * 496f / 32768f;
                                         GridValues.grid_U_G = val.ToString("0.00");
                                     }
                                 }
@@ -991,12 +988,12 @@ namespace Aurora_Manager_TL
                                     // reach grid_U_GG here.
                                     if (stdId == "e" || stdId == "W" || (stdId == "i" || stdId == "f" || stdId == "s") && IsInvType1(thisIndex))
                                     {
-                                        float var9volts = (float)(System.Math.Sqrt((vGUn / 32768f)) * GetScaler(withBlock.StandardId));
+                                        float var9volts = (float)(System.Math.Sqrt((vGUn / 32768f)) * GetScaler(inv.StandardId));
                                         GridValues.grid_U_GG = var9volts.ToString("0.00");
                                     }
                                     else
                                     {
-                                        float var9volts = (float)(System.Math.Sqrt((vGUn / 32768f)) * GetScaler(withBlock.StandardId));
+                                        float var9volts = (float)(System.Math.Sqrt((vGUn / 32768f)) * GetScaler(inv.StandardId));
                                         GridValues.grid_U_G = var9volts.ToString("0.00");
                                     }
                                 }
@@ -1010,7 +1007,7 @@ namespace Aurora_Manager_TL
                         {
                             int vGMaxUn = MessageReceived[2] * 256 + MessageReceived[3];
                             {
-                                var withBlock = myInverters[thisIndex];
+                                var inv = myInverters[thisIndex];
                                 if (IsInvType1(thisIndex))
                                 {
                                     // For type 1, the standards "i", "f" and "s" show this
@@ -1018,12 +1015,12 @@ namespace Aurora_Manager_TL
                                     // it in grid_U_G.
                                     if (stdId == "i" || stdId == "f" || stdId == "s")
                                     {
-                                        float maxVac = (float)(vGMaxUn * 496f / 32768f);
+                                        float maxVac = vGMaxUn * 496f / 32768f;
                                         GridValues.grid_U_G10 = maxVac.ToString("0.00");
                                     }
                                     else
                                     {
-                                        float maxVac = (float)(vGMaxUn * 496f / 32768f);
+                                        float maxVac = vGMaxUn * 496f / 32768f;
                                         GridValues.grid_U_G = maxVac.ToString("0.00");
                                     }
                                 }
@@ -1033,12 +1030,12 @@ namespace Aurora_Manager_TL
                                     // use the 10-minute field.
                                     if (stdId == "i" || stdId == "f" || stdId == "s" || stdId == "q" || stdId == "K" || stdId == "Z")
                                     {
-                                        float maxVac = (float)(System.Math.Sqrt((vGMaxUn / 32768f)) * GetScaler(withBlock.StandardId));
+                                        float maxVac = (float)(System.Math.Sqrt((vGMaxUn / 32768f)) * GetScaler(inv.StandardId));
                                         GridValues.grid_U_G10 = maxVac.ToString("0.00");
                                     }
                                     else
                                     {
-                                        float maxVac = (float)(System.Math.Sqrt((vGMaxUn / 32768f)) * GetScaler(withBlock.StandardId));
+                                        float maxVac = (float)(System.Math.Sqrt((vGMaxUn / 32768f)) * GetScaler(inv.StandardId));
                                         GridValues.grid_U_G = maxVac.ToString("0.00");
                                     }
                                 }
@@ -1052,17 +1049,17 @@ namespace Aurora_Manager_TL
                         {
                             int var11raw = MessageReceived[2] * 256 + MessageReceived[3];
                             {
-                                var withBlock = myInverters[thisIndex];
+                                var inv = myInverters[thisIndex];
                                 if (IsInvType1(thisIndex))
                                 {
                                     if (stdId == "e" || stdId == "W" || (stdId == "i" || stdId == "f" || stdId == "s") && IsInvType1(thisIndex))
                                     {
-                                        float var11volts = (float)(var11raw * 496f / 32768f);
+                                        float var11volts = var11raw * 496f / 32768f;
                                         GridValues.grid_U_GG = var11volts.ToString("0.00");
                                     }
                                     else
                                     {
-                                        float var11volts = (float)(var11raw * 496f / 32768f);
+                                        float var11volts = var11raw * 496f / 32768f;
                                         GridValues.grid_U_G = var11volts.ToString("0.00");
                                     }
                                 }
@@ -1070,12 +1067,12 @@ namespace Aurora_Manager_TL
                                 {
                                     if (stdId == "e" || stdId == "W" || (stdId == "i" || stdId == "f" || stdId == "s") && IsInvType1(thisIndex))
                                     {
-                                        float var11volts = (float)(System.Math.Sqrt((var11raw / 32768f)) * GetScaler(withBlock.StandardId));
+                                        float var11volts = (float)(System.Math.Sqrt((var11raw / 32768f)) * GetScaler(inv.StandardId));
                                         GridValues.grid_U_GG = var11volts.ToString("0.00");
                                     }
                                     else
                                     {
-                                        float var11volts = (float)(System.Math.Sqrt((var11raw / 32768f)) * GetScaler(withBlock.StandardId));
+                                        float var11volts = (float)(System.Math.Sqrt((var11raw / 32768f)) * GetScaler(inv.StandardId));
                                         GridValues.grid_U_G = var11volts.ToString("0.00");
                                     }
                                 }
@@ -1083,9 +1080,9 @@ namespace Aurora_Manager_TL
                                 // This Rule21 split-phase override runs after the other branches
                                 // and replaces whatever they wrote to grid_U_G with the doubled
                                 // value.
-                                if (IsInvRule21(thisIndex) && withBlock.IsSplit)
+                                if (IsInvRule21(thisIndex) && inv.IsSplit)
                                 {
-                                    double val = 2d * (System.Math.Sqrt((var11raw / 32768f)) * GetScaler(withBlock.StandardId));
+                                    double val = 2d * (System.Math.Sqrt((var11raw / 32768f)) * GetScaler(inv.StandardId));
                                     GridValues.grid_U_G = val.ToString("0.00");
                                 }
                             }
@@ -1098,7 +1095,7 @@ namespace Aurora_Manager_TL
                         {
                             int vGMinMaxUn = MessageReceived[2] * 256 + MessageReceived[3];
                             {
-                                var withBlock = myInverters[thisIndex];
+                                var inv = myInverters[thisIndex];
                                 if (IsInvType1(thisIndex))
                                 {
                                     // The low-voltage thresholds are split between the
@@ -1106,12 +1103,12 @@ namespace Aurora_Manager_TL
                                     // first-level field grid_U_L for the others.
                                     if (stdId == "i" || stdId == "f" || stdId == "s")
                                     {
-                                        float minvac = (float)(vGMinMaxUn * 496f / 32768f);
+                                        float minvac = vGMinMaxUn * 496f / 32768f;
                                         GridValues.grid_U_LL = minvac.ToString("0.00");
                                     }
                                     else
                                     {
-                                        float minvac = (float)(vGMinMaxUn * 496f / 32768f);
+                                        float minvac = vGMinMaxUn * 496f / 32768f;
                                         GridValues.grid_U_L = minvac.ToString("0.00");
                                     }
                                 }
@@ -1119,21 +1116,21 @@ namespace Aurora_Manager_TL
                                 {
                                     if (stdId == "i" || stdId == "f" || stdId == "s")
                                     {
-                                        float minvac = (float)(System.Math.Sqrt((vGMinMaxUn / 32768f)) * GetScaler(withBlock.StandardId));
+                                        float minvac = (float)(System.Math.Sqrt((vGMinMaxUn / 32768f)) * GetScaler(inv.StandardId));
                                         GridValues.grid_U_LL = minvac.ToString("0.00");
                                     }
                                     else
                                     {
-                                        float minvac = (float)(System.Math.Sqrt((vGMinMaxUn / 32768f)) * GetScaler(withBlock.StandardId));
+                                        float minvac = (float)(System.Math.Sqrt((vGMinMaxUn / 32768f)) * GetScaler(inv.StandardId));
                                         GridValues.grid_U_L = minvac.ToString("0.00");
                                     }
                                 }
 
                                 // This is the doubled split-phase value, which overwrites grid_U_L
                                 // last.
-                                if (IsInvRule21(thisIndex) && withBlock.IsSplit)
+                                if (IsInvRule21(thisIndex) && inv.IsSplit)
                                 {
-                                    double val = 2d * (System.Math.Sqrt((vGMinMaxUn / 32768f)) * GetScaler(withBlock.StandardId));
+                                    double val = 2d * (System.Math.Sqrt((vGMinMaxUn / 32768f)) * GetScaler(inv.StandardId));
                                     GridValues.grid_U_L = val.ToString("0.00");
                                 }
                             }
@@ -1145,14 +1142,14 @@ namespace Aurora_Manager_TL
                         {
                             int vGMinUn = MessageReceived[2] * 256 + MessageReceived[3];
                             {
-                                var withBlock = myInverters[thisIndex];
+                                var inv = myInverters[thisIndex];
                                 // This always uses the square-root scale, with no type-1 linear
                                 // branch.
-                                float val = (float)(System.Math.Sqrt((vGMinUn / 32768f)) * GetScaler(withBlock.StandardId));
+                                float val = (float)(System.Math.Sqrt((vGMinUn / 32768f)) * GetScaler(inv.StandardId));
                                 GridValues.grid_U_LLL = val.ToString("0.00");
-                                if (IsInvRule21(thisIndex) && withBlock.IsSplit)
+                                if (IsInvRule21(thisIndex) && inv.IsSplit)
                                 {
-                                    double val2 = 2d * (System.Math.Sqrt((vGMinUn / 32768f)) * GetScaler(withBlock.StandardId));
+                                    double val2 = 2d * (System.Math.Sqrt((vGMinUn / 32768f)) * GetScaler(inv.StandardId));
                                     GridValues.grid_U_LLL = val2.ToString("0.00");
                                 }
                             }
@@ -1172,12 +1169,12 @@ namespace Aurora_Manager_TL
                         {
                             int vGMaxUn = MessageReceived[2] * 256 + MessageReceived[3];
                             {
-                                var withBlock = myInverters[thisIndex];
-                                float val = (float)(System.Math.Sqrt((vGMaxUn / 32768f)) * GetScaler(withBlock.StandardId));
+                                var inv = myInverters[thisIndex];
+                                float val = (float)(System.Math.Sqrt((vGMaxUn / 32768f)) * GetScaler(inv.StandardId));
                                 GridValues.grid_HVRT = val.ToString("0.00");
-                                if (IsInvRule21(thisIndex) && withBlock.IsSplit)
+                                if (IsInvRule21(thisIndex) && inv.IsSplit)
                                 {
-                                    double val2 = 2d * (System.Math.Sqrt((vGMaxUn / 32768f)) * GetScaler(withBlock.StandardId));
+                                    double val2 = 2d * (System.Math.Sqrt((vGMaxUn / 32768f)) * GetScaler(inv.StandardId));
                                     GridValues.grid_HVRT = val2.ToString("0.00");
                                 }
                             }
@@ -1187,14 +1184,14 @@ namespace Aurora_Manager_TL
 
                     case "Variable: 54":
                         {
-                            int vGMinUntim = MessageReceived[2] * 256 + MessageReceived[3];
+                            int var54raw = MessageReceived[2] * 256 + MessageReceived[3];
                             {
-                                var withBlock = myInverters[thisIndex];
-                                float val = (float)(System.Math.Sqrt((vGMinUntim / 32768f)) * GetScaler(withBlock.StandardId));
+                                var inv = myInverters[thisIndex];
+                                float val = (float)(System.Math.Sqrt((var54raw / 32768f)) * GetScaler(inv.StandardId));
                                 GridValues.grid_LVRT = val.ToString("0.00");
-                                if (IsInvRule21(thisIndex) && withBlock.IsSplit)
+                                if (IsInvRule21(thisIndex) && inv.IsSplit)
                                 {
-                                    double val2 = 2d * (System.Math.Sqrt((vGMinUntim / 32768f)) * GetScaler(withBlock.StandardId));
+                                    double val2 = 2d * (System.Math.Sqrt((var54raw / 32768f)) * GetScaler(inv.StandardId));
                                     GridValues.grid_LVRT = val2.ToString("0.00");
                                 }
                             }
@@ -1222,17 +1219,17 @@ namespace Aurora_Manager_TL
 
                     case "Variable: 87":
                         {
-                            int vGMaxUn = MessageReceived[2] * 256 + MessageReceived[3];
+                            int var87raw = MessageReceived[2] * 256 + MessageReceived[3];
                             // Type 1 writes grid_U_L, while the others write grid_Uconn_L. So the
                             // same variable fills different fields depending on the device type.
                             if (IsInvType1(thisIndex))
                             {
-                                float val = (float)(vGMaxUn * 496f / 32768f);
+                                float val = var87raw * 496f / 32768f;
                                 GridValues.grid_U_L = val.ToString("0.00");
                             }
                             else
                             {
-                                float val = (float)(System.Math.Sqrt((vGMaxUn / 32768f)) * GetScaler(myInverters[thisIndex].StandardId));
+                                float val = (float)(System.Math.Sqrt((var87raw / 32768f)) * GetScaler(myInverters[thisIndex].StandardId));
                                 GridValues.grid_Uconn_L = val.ToString("0.00");
                             }
 
@@ -1245,7 +1242,7 @@ namespace Aurora_Manager_TL
                             int vGMinMaxUn = MessageReceived[2] * 256 + MessageReceived[3];
                             if (IsInvType1(thisIndex))
                             {
-                                float val = (float)(vGMinMaxUn * 496f / 32768f);
+                                float val = vGMinMaxUn * 496f / 32768f;
                                 GridValues.grid_U_LL = val.ToString("0.00");
                             }
                             else
@@ -1267,23 +1264,23 @@ namespace Aurora_Manager_TL
                     case "Variable: 94":
                     case "Variable: 17":
                         {
-                            int vGMaxUntim = MessageReceived[2] * 256 + MessageReceived[3];
+                            int var94raw = MessageReceived[2] * 256 + MessageReceived[3];
                             // For "i", "f" and "s" this variable is a timeout shown raw. For other
                             // standards it is a voltage threshold.
                             if (stdId == "i" || stdId == "f" || stdId == "s")
                             {
-                                GridValues.grid_Timeout_U_L = vGMaxUntim.ToString();
+                                GridValues.grid_Timeout_U_L = var94raw.ToString();
                             }
                             else
                             {
                                 if (IsInvType1(thisIndex))
                                 {
-                                    float val = (float)(vGMaxUntim * 496f / 32768f);
+                                    float val = var94raw * 496f / 32768f;
                                     GridValues.grid_U_LL = val.ToString("0.00");
                                 }
                                 else
                                 {
-                                    float val = (float)(System.Math.Sqrt((vGMaxUntim / 32768f)) * GetScaler(myInverters[thisIndex].StandardId));
+                                    float val = (float)(System.Math.Sqrt((var94raw / 32768f)) * GetScaler(myInverters[thisIndex].StandardId));
                                     GridValues.grid_U_LL = val.ToString("0.00");
                                 }
                             }
@@ -1294,17 +1291,17 @@ namespace Aurora_Manager_TL
                     case "Variable: 114":
                     case "Variable: 18":
                         {
-                            int gMinMaxUntim = MessageReceived[2] * 256 + MessageReceived[3];
+                            int var114raw = MessageReceived[2] * 256 + MessageReceived[3];
                             // Type 1 shows this value as grid_U_G. Other types show it as the
                             // reconnect limit grid_Uconn_G.
                             if (IsInvType1(thisIndex))
                             {
-                                float val = (float)(gMinMaxUntim * 496f / 32768f);
+                                float val = var114raw * 496f / 32768f;
                                 GridValues.grid_U_G = val.ToString("0.00");
                             }
                             else
                             {
-                                float val = (float)(System.Math.Sqrt((gMinMaxUntim / 32768f)) * GetScaler(myInverters[thisIndex].StandardId));
+                                float val = (float)(System.Math.Sqrt((var114raw / 32768f)) * GetScaler(myInverters[thisIndex].StandardId));
                                 GridValues.grid_Uconn_G = val.ToString("0.00");
                             }
 
@@ -1315,7 +1312,7 @@ namespace Aurora_Manager_TL
                         {
                             int val = MessageReceived[2] * 256 + MessageReceived[3];
                             // This always uses the linear 496 V scale, whatever the device type.
-                            GridValues.grid_Uconn_G = ((float)(val * 496f / 32768f)).ToString("0.00");
+                            GridValues.grid_Uconn_G = (val * 496f / 32768f).ToString("0.00");
                             break;
                         }
 
@@ -1324,7 +1321,7 @@ namespace Aurora_Manager_TL
                             int var49raw = MessageReceived[2] * 256 + MessageReceived[3];
                             if (IsInvType1(thisIndex))
                             {
-                                float var49volts = (float)(var49raw * 496f / 32768f);
+                                float var49volts = var49raw * 496f / 32768f;
                                 GridValues.grid_Uconn_L = var49volts.ToString("0.00");
                             }
                             else
@@ -1456,14 +1453,14 @@ namespace Aurora_Manager_TL
                     case "Variable: 98":
                     case "Variable: 45":
                         {
-                            int vGMinMaxFreqtim = MessageReceived[2] * 256 + MessageReceived[3];
+                            int var98raw = MessageReceived[2] * 256 + MessageReceived[3];
                             if (stdId == "i" || stdId == "f" || stdId == "s")
                             {
-                                GridValues.grid_Timeout_U_G = vGMinMaxFreqtim.ToString();
+                                GridValues.grid_Timeout_U_G = var98raw.ToString();
                             }
                             else
                             {
-                                GridValues.grid_Timeout_U_LL = vGMinMaxFreqtim.ToString();
+                                GridValues.grid_Timeout_U_LL = var98raw.ToString();
                             }
 
                             break;
@@ -1536,7 +1533,7 @@ namespace Aurora_Manager_TL
                         {
                             int var168raw = MessageReceived[2] * 256 + MessageReceived[3];
                             {
-                                switch (stdId ?? "")
+                                switch (stdId)
                                 {
                                     case "i":
                                     case "f":
@@ -1606,10 +1603,10 @@ namespace Aurora_Manager_TL
 
                     case "Variable: 127":
                         {
-                            int gFmindevAp = MessageReceived[2] * 256 + MessageReceived[3];
+                            int var127raw = MessageReceived[2] * 256 + MessageReceived[3];
                             // This stores the raw value in Var85. It uses the same byte-to-index
                             // order as variables 168 and 85.
-                            myInverters[thisIndex].Var85 = gFmindevAp;
+                            myInverters[thisIndex].Var85 = var127raw;
                             switch (MessageReceived[3])
                             {
                                 case 0:
@@ -1714,7 +1711,7 @@ namespace Aurora_Manager_TL
 
                     case "Power Reduction - Read Smooth":
                         {
-                            var val = (int)(double)Conversion.GetDoubleValue(ref MessageReceived);
+                            var val = (int)Conversion.GetDoubleValue(ref MessageReceived);
                             // The smoothing value is rounded down to a multiple of 4. For example,
                             // 30 becomes 28.
                             val -= val % 4;
@@ -1841,45 +1838,45 @@ namespace Aurora_Manager_TL
 
                     case "Get Lock-in 1":
                         {
-                            int var =  MessageReceived[2] * 256 + MessageReceived[3];
+                            int raw = MessageReceived[2] * 256 + MessageReceived[3];
                             // The lock-in and lock-out levels are fractions of 32768, shown as
                             // percentages.
-                            txtRPS_LockIn.Text = (var / 32768d * 100d).ToString("0.00");
+                            txtRPS_LockIn.Text = (raw / 32768d * 100d).ToString("0.00");
                             break;
                         }
 
                     case "Get Lock-out 1":
                         {
-                            int var =  MessageReceived[2] * 256 + MessageReceived[3];
-                            txtRPS_LockOut.Text = (var / 32768d * 100d).ToString("0.00");
+                            int raw = MessageReceived[2] * 256 + MessageReceived[3];
+                            txtRPS_LockOut.Text = (raw / 32768d * 100d).ToString("0.00");
                             break;
                         }
 
                     case "Get Lock-in 2":
                         {
-                            int var =  MessageReceived[2] * 256 + MessageReceived[3];
-                            txtRPS_LockIn2.Text = (var / 32768d * 100d).ToString("0.00");
+                            int raw = MessageReceived[2] * 256 + MessageReceived[3];
+                            txtRPS_LockIn2.Text = (raw / 32768d * 100d).ToString("0.00");
                             break;
                         }
 
                     case "Get Lock-out 2":
                         {
-                            int var =  MessageReceived[2] * 256 + MessageReceived[3];
-                            txtRPS_LockOut2.Text = (var / 32768d * 100d).ToString("0.00");
+                            int raw = MessageReceived[2] * 256 + MessageReceived[3];
+                            txtRPS_LockOut2.Text = (raw / 32768d * 100d).ToString("0.00");
                             break;
                         }
 
                     case "Variable: Actual CosPhi":
                         {
-                            int var = MessageReceived[2] * 256 + MessageReceived[3];
+                            int raw = MessageReceived[2] * 256 + MessageReceived[3];
                             break;
                         }
 
                     case "Variable: BDEW mode enable":
                         {
-                            int var =  MessageReceived[2] * 256 + MessageReceived[3];
+                            int raw = MessageReceived[2] * 256 + MessageReceived[3];
                             // Only the low byte of the 16-bit value is kept as the mode.
-                            SetSelectedMode((byte)var);
+                            SetSelectedMode((byte)raw);
                             break;
                         }
 
@@ -1977,7 +1974,7 @@ namespace Aurora_Manager_TL
 
                     case "Toggle service mode":
                         {
-                            ServiceMode = MessageReceived[2] == 1 ? true : false;
+                            ServiceMode = MessageReceived[2] == 1;
                             break;
                         }
 
@@ -1996,7 +1993,7 @@ namespace Aurora_Manager_TL
                             // If the low bit of byte 3 is clear, the mode is shown as index 0.
                             // Only when the bit is set is the full byte checked against the known
                             // codes. Unknown codes leave the selection unchanged.
-                            if ((int)(MessageReceived[3] & 1) == 0)
+                            if ((MessageReceived[3] & 1) == 0)
                             {
                                 cmbSR_Mode.SelectedIndex = 0;
                             }
@@ -2051,7 +2048,7 @@ namespace Aurora_Manager_TL
                             // For this variable the enable flag is bit 4. The mode is the high
                             // nibble of byte 3, using the same letter pattern as variable 93
                             // shifted up four bits.
-                            if ((int)(MessageReceived[3] & 16) == 0)
+                            if ((MessageReceived[3] & 16) == 0)
                             {
                                 cmbSR_Mode.SelectedIndex = 0;
                             }
@@ -2148,7 +2145,7 @@ namespace Aurora_Manager_TL
                             int vPons = MessageReceived[2] * 256 + MessageReceived[3];
                             if (IsInvType1(thisIndex))
                             {
-                                float val = (float)(vPons * 496f / 32768f);
+                                float val = vPons * 496f / 32768f;
                                 txtRPS_Umax.Text = val.ToString("0.00");
                             }
                             else
@@ -2165,7 +2162,7 @@ namespace Aurora_Manager_TL
                             int vPoff = MessageReceived[2] * 256 + MessageReceived[3];
                             if (IsInvType1(thisIndex))
                             {
-                                float val = (float)(vPoff * 496f / 32768f);
+                                float val = vPoff * 496f / 32768f;
                                 txtRPS_Umin.Text = val.ToString("0.00");
                             }
                             else
