@@ -29,12 +29,12 @@ namespace Aurora_Manager_TL
                 CheckNumbers(pnlGrid);
                 // StandardId is read once here for the switch. GetScaler is handed StandardId
                 // afresh at every call below.
-                string mExtern = myInverters[thisIndex].StandardId;
+                string standardId = myInverters[thisIndex].StandardId;
                 int x;
                 // The match is case-sensitive, so "i" and "I", and "k" and "K", select different
                 // branches. A StandardId that matches no case, including null, skips the whole
                 // switch. Then only the two ramp-time writes after it are queued.
-                switch (mExtern)
+                switch (standardId)
                 {
                     case "u":       //AS4777_CE (UK)
                         NewMessageQueue("Variable Set: 9", i);
@@ -568,7 +568,7 @@ namespace Aurora_Manager_TL
                             // and the unit is not Universal. Otherwise 9 is written even when U_G
                             // is disabled. That disabled state reaches the unit through bit value
                             // 16 of Variable 50.
-                            if (txtGrid_U_G.EnableStatus && mExtern == "K" && !IsInvUniversal(thisIndex))
+                            if (txtGrid_U_G.EnableStatus && standardId == "K" && !IsInvUniversal(thisIndex))
                             {
                                 NewMessageQueue("Variable Set: 201", i);
                                 x = (int)Math.Floor(Math.Pow(txtGrid_U_G.Value / GetScaler(myInverters[thisIndex].StandardId), 2) * 32768);
@@ -804,7 +804,7 @@ namespace Aurora_Manager_TL
                         // sent.
                         if (IsInvType1(thisIndex))
                         {
-                            if (txtGrid_U_G.EnableStatus && mExtern == "K" && !IsInvUniversal(thisIndex))
+                            if (txtGrid_U_G.EnableStatus && standardId == "K" && !IsInvUniversal(thisIndex))
                             {
                                 NewMessageQueue("Variable Set: 201", i);
                                 x = (int)Math.Floor((txtGrid_U_G.Value / 496) * 32768);

@@ -31,8 +31,8 @@ namespace Aurora_Manager_TL
                 // The commands go out on a worker thread so the form stays responsive. The array
                 // and count are shared fields, so a second click while a send is running replaces
                 // them.
-                Thread tReader = new Thread(new ThreadStart(TxMyMessage));
-                tReader.Start();
+                Thread txThread = new Thread(new ThreadStart(TxMyMessage));
+                txThread.Start();
             }
             catch (Exception err)
             {
@@ -65,8 +65,8 @@ namespace Aurora_Manager_TL
                 myMessage = new txMessageStruct[100];
                 totCommands = 0;
                 APL_Write(ref totCommands);
-                Thread tReader = new Thread(new ThreadStart(TxMyMessage));
-                tReader.Start();
+                Thread txThread = new Thread(new ThreadStart(TxMyMessage));
+                txThread.Start();
             }
             catch (Exception err)
             {
@@ -90,7 +90,7 @@ namespace Aurora_Manager_TL
                 // A timeout of 255 stands for no timeout. Otherwise the value must be a whole
                 // number from 0 to 255, or byte.Parse throws into the catch below.
                 if (chkAPR_Timeout_Forever.Checked)
-                    myMessage[i].message[3] = (byte)255;
+                    myMessage[i].message[3] = 255;
                 else
                     myMessage[i].message[3] = byte.Parse(txtAPR_Timeout.Value.ToString());
 
@@ -143,8 +143,7 @@ namespace Aurora_Manager_TL
         /// </summary>
         private void cmdCurveReset_Click(object sender, EventArgs e)
         {
-            DialogResult result;
-            result = MessageBox.Show("This command will reset the curve to its default settings. Are you sure?", "Confirm", MessageBoxButtons.OKCancel, MessageBoxIcon.Information);
+            DialogResult result = MessageBox.Show("This command will reset the curve to its default settings. Are you sure?", "Confirm", MessageBoxButtons.OKCancel, MessageBoxIcon.Information);
             if (result == DialogResult.Cancel)
             {
                 return;
@@ -218,8 +217,8 @@ namespace Aurora_Manager_TL
             // writes and the reads.
             totCommands = i;
 
-            Thread tReader = new Thread(new ThreadStart(TxMyMessage));
-            tReader.Start();
+            Thread txThread = new Thread(new ThreadStart(TxMyMessage));
+            txThread.Start();
 
             HilightButton(cmdRPS1_Write, false);
         }
@@ -230,8 +229,7 @@ namespace Aurora_Manager_TL
         /// </summary>
         private void cmdCurve2Reset_Click(object sender, EventArgs e)
         {
-            DialogResult result;
-            result = MessageBox.Show("This command will reset the curve to its default settings. Are you sure?", "Confirm", MessageBoxButtons.OKCancel, MessageBoxIcon.Information);
+            DialogResult result = MessageBox.Show("This command will reset the curve to its default settings. Are you sure?", "Confirm", MessageBoxButtons.OKCancel, MessageBoxIcon.Information);
             if (result == DialogResult.Cancel)
             {
                 return;
@@ -301,8 +299,8 @@ namespace Aurora_Manager_TL
             RPS2_Read(ref i);
             totCommands = i;
 
-            Thread tReader = new Thread(new ThreadStart(TxMyMessage));
-            tReader.Start();
+            Thread txThread = new Thread(new ThreadStart(TxMyMessage));
+            txThread.Start();
 
             HilightButton(cmdRPS2_Write, false);
         }
@@ -318,8 +316,8 @@ namespace Aurora_Manager_TL
                 myMessage = new txMessageStruct[10];
                 totCommands = 0;
                 RPS_Read(ref totCommands);
-                Thread tReader = new Thread(new ThreadStart(TxMyMessage));
-                tReader.Start();
+                Thread txThread = new Thread(new ThreadStart(TxMyMessage));
+                txThread.Start();
             }
             catch (Exception err)
             {
@@ -371,8 +369,8 @@ namespace Aurora_Manager_TL
                 if (!RPS_Write(ref totCommands))
                     return;
 
-                Thread tReader = new Thread(new ThreadStart(TxMyMessage));
-                tReader.Start();
+                Thread txThread = new Thread(new ThreadStart(TxMyMessage));
+                txThread.Start();
             }
             catch (Exception err)
             {
@@ -394,26 +392,26 @@ namespace Aurora_Manager_TL
                 NewMessageQueue("Reactive Power On Demand", i);
                 myMessage[i].message[2] = GetSelectedMode();
                 if (chkRPS_Timeout_Forever.Checked)
-                    myMessage[i].message[3] = (byte)255;
+                    myMessage[i].message[3] = 255;
                 else
                     myMessage[i].message[3] = byte.Parse(txtRPS_Timeout.Value.ToString());
-                double val = txtRPS_cosphi.Value;
-                ushort val2;
+                double cosPhi = txtRPS_cosphi.Value;
+                ushort cosPhiWord;
                 // A cos phi of exactly 1 maps to 32767, because 2^15 overflows signed 16 bits.
                 // Otherwise the value is scaled by 32768, e.g. 0.9 gives 29491.2, truncated to
                 // 29491 and sent as bytes 115 and 51; a negative one is sent as signed 16 bits.
-                if (val == 1.0)
+                if (cosPhi == 1.0)
                 {
-                    val2 = 32767;
-                    myMessage[i].message[4] = (byte)(val2 >> 8);
-                    myMessage[i].message[5] = (byte)(val2 & 255);
+                    cosPhiWord = 32767;
+                    myMessage[i].message[4] = (byte)(cosPhiWord >> 8);
+                    myMessage[i].message[5] = (byte)(cosPhiWord & 255);
                 }
                 else
                 {
-                    val = val * Math.Pow(2, 15);
-                    val2 = (ushort)(short)val;
-                    myMessage[i].message[4] = (byte)(val2 >> 8);
-                    myMessage[i].message[5] = (byte)(val2 & 255);
+                    cosPhi = cosPhi * Math.Pow(2, 15);
+                    cosPhiWord = (ushort)(short)cosPhi;
+                    myMessage[i].message[4] = (byte)(cosPhiWord >> 8);
+                    myMessage[i].message[5] = (byte)(cosPhiWord & 255);
                 }
                 // Byte 7 is always set to 1 on this command.
                 myMessage[i].message[7] = 1;
@@ -423,34 +421,34 @@ namespace Aurora_Manager_TL
                 if (standardId == "s")
                 {
                     NewMessageQueue("Variable Set: 249", i);
-                    int val3;
+                    int voltageWord;
                     if (IsInvType1(thisIndex))
                     {
                         // Type 1 scales the voltage linearly against 496, e.g. 253 gives floor(253
                         // * 32768 / 496) = 16713.
-                        val3 = (int)Math.Floor(txtRPS_Umax.Value * 32768 / 496);
+                        voltageWord = (int)Math.Floor(txtRPS_Umax.Value * 32768 / 496);
                     }
                     else
                     {
                         // Other types send the square of the voltage divided by the standard's
                         // scaler, times 32768, so the wire value grows with U squared.
-                        val3 = (int)Math.Floor(Math.Pow((double)(txtRPS_Umax.Value / GetScaler(myInverters[thisIndex].StandardId)), 2.0) * 32768);
+                        voltageWord = (int)Math.Floor(Math.Pow(txtRPS_Umax.Value / GetScaler(myInverters[thisIndex].StandardId), 2.0) * 32768);
                     }
-                    myMessage[i].message[3] = (byte)(val3 >> 8);
-                    myMessage[i].message[4] = (byte)(val3 & 255);
+                    myMessage[i].message[3] = (byte)(voltageWord >> 8);
+                    myMessage[i].message[4] = (byte)(voltageWord & 255);
                     i++;
 
                     NewMessageQueue("Variable Set: 250", i);
                     if (IsInvType1(thisIndex))
                     {
-                        val3 = (int)Math.Floor(txtRPS_Umin.Value * 32768 / 496);
+                        voltageWord = (int)Math.Floor(txtRPS_Umin.Value * 32768 / 496);
                     }
                     else
                     {
-                        val3 = (int)Math.Floor(Math.Pow((double)(txtRPS_Umin.Value / GetScaler(myInverters[thisIndex].StandardId)), 2.0) * 32768);
+                        voltageWord = (int)Math.Floor(Math.Pow(txtRPS_Umin.Value / GetScaler(myInverters[thisIndex].StandardId), 2.0) * 32768);
                     }
-                    myMessage[i].message[3] = (byte)(val3 >> 8);
-                    myMessage[i].message[4] = (byte)(val3 & 255);
+                    myMessage[i].message[3] = (byte)(voltageWord >> 8);
+                    myMessage[i].message[4] = (byte)(voltageWord & 255);
                     i++;
                 }
                 return true;
@@ -470,8 +468,8 @@ namespace Aurora_Manager_TL
                 myMessage = new txMessageStruct[100];
                 totCommands = 0;
                 RPS1_Read(ref totCommands);
-                Thread tReader = new Thread(new ThreadStart(TxMyMessage));
-                tReader.Start();
+                Thread txThread = new Thread(new ThreadStart(TxMyMessage));
+                txThread.Start();
             }
             catch (Exception err)
             {
@@ -527,8 +525,8 @@ namespace Aurora_Manager_TL
                 if (!RPS1_Write(ref totCommands))
                     return;
 
-                Thread tReader = new Thread(new ThreadStart(TxMyMessage));
-                tReader.Start();
+                Thread txThread = new Thread(new ThreadStart(TxMyMessage));
+                txThread.Start();
             }
             catch (Exception err)
             {
@@ -547,8 +545,8 @@ namespace Aurora_Manager_TL
         {
             int first = i;
             double prevStep = 0;
-            float val;
-            int val2;
+            float point;
+            int lockWord;
             string standardId = myInverters[thisIndex].StandardId;
 
             try
@@ -557,23 +555,23 @@ namespace Aurora_Manager_TL
                 for (int j = 0; j <= 3; j++)
                 {
                     NewMessageQueue("Set Reactive Power X" + j.ToString(), i);
-                    val = (float)(pnlRPS_1.Controls.Find("txtRPS_P_" + (j + 1).ToString(), true)[0] as HyperTextBox).Value;
+                    point = (float)(pnlRPS_1.Controls.Find("txtRPS_P_" + (j + 1).ToString(), true)[0] as HyperTextBox).Value;
                     // Each P/Pn point must be at least 0.2 and no smaller than the one before.
                     // Equal neighbours are allowed.
-                    if (val < 0.2)
+                    if (point < 0.2)
                         throw new ArgumentException("P/Pn values must be greater than 0.2!");
-                    if (val < prevStep)
+                    if (point < prevStep)
                         throw new ArgumentException("Please fill in P/Pn values in ascending order!");
-                    prevStep = val;
-                    Conversion.SetDoubleByte(ref val, ref myMessage[i].message);
+                    prevStep = point;
+                    Conversion.SetDoubleByte(ref point, ref myMessage[i].message);
                     i++;
                 }
 
                 for (int j = 0; j <= 3; j++)
                 {
                     NewMessageQueue("Set Reactive Power Y" + j.ToString(), i);
-                    val = (float)(pnlRPS_1.Controls.Find("txtRPS_cosphi_" + (j + 1).ToString(), true)[0] as HyperTextBox).Value;
-                    Conversion.SetDoubleByte(ref val, ref myMessage[i].message);
+                    point = (float)(pnlRPS_1.Controls.Find("txtRPS_cosphi_" + (j + 1).ToString(), true)[0] as HyperTextBox).Value;
+                    Conversion.SetDoubleByte(ref point, ref myMessage[i].message);
                     i++;
                 }
 
@@ -586,14 +584,14 @@ namespace Aurora_Manager_TL
                         NewMessageQueue("Set Lock-in 1", i);
                         // Same scaling as in the reset, percent times 32768/100, high byte in byte
                         // 3.
-                        val2 = (int)(txtRPS_LockIn.Value * 32768 / 100);
-                        myMessage[i].message[3] = (byte)(val2 >> 8);
-                        myMessage[i].message[4] = (byte)(val2 & 255);
+                        lockWord = (int)(txtRPS_LockIn.Value * 32768 / 100);
+                        myMessage[i].message[3] = (byte)(lockWord >> 8);
+                        myMessage[i].message[4] = (byte)(lockWord & 255);
                         i++;
                         NewMessageQueue("Set Lock-out 1", i);
-                        val2 = (int)(txtRPS_LockOut.Value * 32768 / 100);
-                        myMessage[i].message[3] = (byte)(val2 >> 8);
-                        myMessage[i].message[4] = (byte)(val2 & 255);
+                        lockWord = (int)(txtRPS_LockOut.Value * 32768 / 100);
+                        myMessage[i].message[3] = (byte)(lockWord >> 8);
+                        myMessage[i].message[4] = (byte)(lockWord & 255);
                         i++;
                     }
                 }
@@ -604,20 +602,20 @@ namespace Aurora_Manager_TL
                     myMessage[i].message[2] = GetSelectedMode();
                     // No "forever" option exists here, so the timeout must parse as 0 to 255.
                     myMessage[i].message[3] = byte.Parse(txtRPS_P_timeout.Value.ToString());
-                    double val3 = txtRPS_cosphi.Value;
-                    ushort val4;
-                    if (val3 == 1.0)
+                    double cosPhi = txtRPS_cosphi.Value;
+                    ushort cosPhiWord;
+                    if (cosPhi == 1.0)
                     {
-                        val4 = 32767;
-                        myMessage[i].message[4] = (byte)(val4 >> 8);
-                        myMessage[i].message[5] = (byte)(val4 & 255);
+                        cosPhiWord = 32767;
+                        myMessage[i].message[4] = (byte)(cosPhiWord >> 8);
+                        myMessage[i].message[5] = (byte)(cosPhiWord & 255);
                     }
                     else
                     {
-                        val3 = val3 * Math.Pow(2, 15);
-                        val4 = (ushort)val3;
-                        myMessage[i].message[4] = (byte)(val4 >> 8);
-                        myMessage[i].message[5] = (byte)(val4 & 255);
+                        cosPhi = cosPhi * Math.Pow(2, 15);
+                        cosPhiWord = (ushort)cosPhi;
+                        myMessage[i].message[4] = (byte)(cosPhiWord >> 8);
+                        myMessage[i].message[5] = (byte)(cosPhiWord & 255);
                     }
                     myMessage[i].message[7] = 1;
                     i++;
@@ -641,8 +639,8 @@ namespace Aurora_Manager_TL
                 myMessage = new txMessageStruct[100];
                 totCommands = 0;
                 RPS2_Read(ref totCommands);
-                Thread tReader = new Thread(new ThreadStart(TxMyMessage));
-                tReader.Start();
+                Thread txThread = new Thread(new ThreadStart(TxMyMessage));
+                txThread.Start();
             }
             catch (Exception err)
             {
@@ -692,8 +690,8 @@ namespace Aurora_Manager_TL
                 if (!RPS2_Write(ref totCommands))
                     return;
 
-                Thread tReader = new Thread(new ThreadStart(TxMyMessage));
-                tReader.Start();
+                Thread txThread = new Thread(new ThreadStart(TxMyMessage));
+                txThread.Start();
             }
             catch (Exception err)
             {
@@ -706,8 +704,8 @@ namespace Aurora_Manager_TL
         private bool RPS2_Write(ref int i)
         {
             int first = i;
-            float val;
-            int val2;
+            float point;
+            int lockWord;
             string standardId = myInverters[thisIndex].StandardId;
             // The start value lets the first U point be any value. Later points must not decrease.
             double prevStep = -999999;
@@ -718,36 +716,36 @@ namespace Aurora_Manager_TL
                 for (int j = 0; j <= 3; j++)
                 {
                     NewMessageQueue("Set Reactive Power 2 X" + j.ToString(), i);
-                    val = (float)(pnlRPS_2.Controls.Find("txtRPS_U_" + (j + 1).ToString(), true)[0] as HyperTextBox).Value;
-                    if (val < prevStep)
+                    point = (float)(pnlRPS_2.Controls.Find("txtRPS_U_" + (j + 1).ToString(), true)[0] as HyperTextBox).Value;
+                    if (point < prevStep)
                         throw new ArgumentException("Please fill in U values in ascending order!");
-                    prevStep = val;
+                    prevStep = point;
                     // U is sent relative to nominal, e.g. 253 V with VNom 230 gives (253 - 230) /
                     // 230 = 0.1. The ordering check runs on the raw volts before this conversion.
-                    val = (float)((val - myInverters[thisIndex].VNom) / myInverters[thisIndex].VNom);
-                    Conversion.SetDoubleByte(ref val, ref myMessage[i].message);
+                    point = (float)((point - myInverters[thisIndex].VNom) / myInverters[thisIndex].VNom);
+                    Conversion.SetDoubleByte(ref point, ref myMessage[i].message);
                     i++;
                 }
 
                 for (int j = 0; j <= 3; j++)
                 {
                     NewMessageQueue("Set Reactive Power 2 Y" + j.ToString(), i);
-                    val = (float)(pnlRPS_2.Controls.Find("txtRPS_Q_" + (j + 1).ToString(), true)[0] as HyperTextBox).Value;
-                    Conversion.SetDoubleByte(ref val, ref myMessage[i].message);
+                    point = (float)(pnlRPS_2.Controls.Find("txtRPS_Q_" + (j + 1).ToString(), true)[0] as HyperTextBox).Value;
+                    Conversion.SetDoubleByte(ref point, ref myMessage[i].message);
                     i++;
                 }
 
                 if (standardId == "i" || standardId == "f" || standardId == "s" || (IsInvAU(thisIndex) && IsInvUniversal(thisIndex)))
                 {
                     NewMessageQueue("Set Lock-in 2", i);
-                    val2 = (int)(txtRPS_LockIn2.Value * 32768d / 100d);
-                    myMessage[i].message[3] = (byte)(val2 >> 8);
-                    myMessage[i].message[4] = (byte)(val2 & 255);
+                    lockWord = (int)(txtRPS_LockIn2.Value * 32768d / 100d);
+                    myMessage[i].message[3] = (byte)(lockWord >> 8);
+                    myMessage[i].message[4] = (byte)(lockWord & 255);
                     i++;
                     NewMessageQueue("Set Lock-out 2", i);
-                    val2 = (int)(txtRPS_LockOut2.Value * 32768d / 100d);
-                    myMessage[i].message[3] = (byte)(val2 >> 8);
-                    myMessage[i].message[4] = (byte)(val2 & 255);
+                    lockWord = (int)(txtRPS_LockOut2.Value * 32768d / 100d);
+                    myMessage[i].message[3] = (byte)(lockWord >> 8);
+                    myMessage[i].message[4] = (byte)(lockWord & 255);
                     i++;
                     // In this method the Rule 21 on-demand message is nested inside the standard
                     // check, so it is only sent for inverters that also pass that test.
@@ -756,20 +754,20 @@ namespace Aurora_Manager_TL
                         NewMessageQueue("Reactive Power On Demand", i);
                         myMessage[i].message[2] = GetSelectedMode();
                         myMessage[i].message[3] = byte.Parse(txtRPS_U_timeout.Value.ToString());
-                        double val3 = txtRPS_cosphi.Value;
-                        ushort val4;
-                        if (val3 == 1.0)
+                        double cosPhi = txtRPS_cosphi.Value;
+                        ushort cosPhiWord;
+                        if (cosPhi == 1.0)
                         {
-                            val4 = 32767;
-                            myMessage[i].message[4] = (byte)(val4 >> 8);
-                            myMessage[i].message[5] = (byte)(val4 & 255);
+                            cosPhiWord = 32767;
+                            myMessage[i].message[4] = (byte)(cosPhiWord >> 8);
+                            myMessage[i].message[5] = (byte)(cosPhiWord & 255);
                         }
                         else
                         {
-                            val3 = val3 * Math.Pow(2, 15);
-                            val4 = (ushort)val3;
-                            myMessage[i].message[4] = (byte)(val4 >> 8);
-                            myMessage[i].message[5] = (byte)(val4 & 255);
+                            cosPhi = cosPhi * Math.Pow(2, 15);
+                            cosPhiWord = (ushort)cosPhi;
+                            myMessage[i].message[4] = (byte)(cosPhiWord >> 8);
+                            myMessage[i].message[5] = (byte)(cosPhiWord & 255);
                         }
                         myMessage[i].message[7] = 1;
                         i++;
@@ -796,8 +794,8 @@ namespace Aurora_Manager_TL
                 myMessage = new txMessageStruct[4];
                 totCommands = 0;
                 SR_Read(ref totCommands);
-                Thread tReader = new Thread(new ThreadStart(TxMyMessage));
-                tReader.Start();
+                Thread txThread = new Thread(new ThreadStart(TxMyMessage));
+                txThread.Start();
             }
             catch (Exception err)
             {
@@ -836,8 +834,8 @@ namespace Aurora_Manager_TL
                 totCommands = 0;
                 SR_Write(ref totCommands);
 
-                Thread tReader = new Thread(new ThreadStart(TxMyMessage));
-                tReader.Start();
+                Thread txThread = new Thread(new ThreadStart(TxMyMessage));
+                txThread.Start();
             }
             catch (Exception err)
             {
@@ -917,8 +915,8 @@ namespace Aurora_Manager_TL
                 myMessage = new txMessageStruct[4];
                 totCommands = 0;
                 OFD_Read(ref totCommands);
-                Thread tReader = new Thread(new ThreadStart(TxMyMessage));
-                tReader.Start();
+                Thread txThread = new Thread(new ThreadStart(TxMyMessage));
+                txThread.Start();
             }
             catch (Exception err)
             {
@@ -961,8 +959,8 @@ namespace Aurora_Manager_TL
                 totCommands = 0;
                 OFD_Write(ref totCommands);
 
-                Thread tReader = new Thread(new ThreadStart(TxMyMessage));
-                tReader.Start();
+                Thread txThread = new Thread(new ThreadStart(TxMyMessage));
+                txThread.Start();
             }
             catch (Exception err)
             {
@@ -978,7 +976,7 @@ namespace Aurora_Manager_TL
         /// </summary>
         private void OFD_Write(ref int i)
         {
-            int val;
+            int startWord;
             double slope;
             try
             {
@@ -1021,9 +1019,9 @@ namespace Aurora_Manager_TL
                 // The start value is sent as 2.5e6 divided by the entry, e.g. 50 gives 50000, sent
                 // as bytes 195 and 80. An entry of zero gives an invalid cast result rather than
                 // an exception.
-                val = (int)(2.5 * Math.Pow(10, 6) / txtOFD_Start.Value);
-                myMessage[i].message[3] = (byte)(val / 256);
-                myMessage[i].message[4] = (byte)(val % 256);
+                startWord = (int)(2.5 * Math.Pow(10, 6) / txtOFD_Start.Value);
+                myMessage[i].message[3] = (byte)(startWord / 256);
+                myMessage[i].message[4] = (byte)(startWord % 256);
                 i++;
 
                 if (IsInvType1(thisIndex))
@@ -1063,8 +1061,8 @@ namespace Aurora_Manager_TL
 
                 totCommands = i;
 
-                Thread tReader = new Thread(new ThreadStart(TxMyMessage));
-                tReader.Start();
+                Thread txThread = new Thread(new ThreadStart(TxMyMessage));
+                txThread.Start();
             }
             catch (Exception err)
             {

@@ -439,17 +439,17 @@ namespace Aurora_Manager_TL
                     // Replies are fixed 8-byte frames. Each pass takes one frame off the front,
                     // and any tail shorter than 8 bytes stays in the buffer until more data
                     // arrives.
-                    while (_lRxBuffer.Count >= 8)
+                    while (_lRxBuffer.Count >= RX_LEN)
                     {
-                        List<byte> lMsg = _lRxBuffer.GetRange(0, 8);
-                        StringBuilder aaa = new StringBuilder();
+                        List<byte> lMsg = _lRxBuffer.GetRange(0, RX_LEN);
+                        StringBuilder frameText = new StringBuilder();
                         for (int i = 0; i < lMsg.Count; i++)
                         {
-                            aaa.Append(lMsg[i].ToString());
-                            aaa.Append(" ");
+                            frameText.Append(lMsg[i].ToString());
+                            frameText.Append(" ");
                         }
 
-                        System.Console.WriteLine("RX: " + aaa.ToString());
+                        System.Console.WriteLine("RX: " + frameText.ToString());
 
                         //A full message has been received, pass it for analysis
                         DelegateAnalyzeMsg dAnalyze = new DelegateAnalyzeMsg(AnalyzeRxMessage);
@@ -458,7 +458,7 @@ namespace Aurora_Manager_TL
                         // before RemoveRange below changes the list.
                         this.BeginInvoke(dAnalyze, new Object[] { lMsg.ToArray() });
 
-                        _lRxBuffer.RemoveRange(0, 8);
+                        _lRxBuffer.RemoveRange(0, RX_LEN);
 
                     }
                 }
@@ -477,11 +477,9 @@ namespace Aurora_Manager_TL
 
         private void AnalyzeRxMessage(byte[] MessageReceived)
         {
-            int intMsgSize = 8;
-
             // Frames that fail the CRC check are dropped silently, with no reply and no message to
             // the user.
-            if (RenviLin.Crc.Crc16Static.CalcCrc16(MessageReceived, intMsgSize)) //if msg is ok
+            if (RenviLin.Crc.Crc16Static.CalcCrc16(MessageReceived, RX_LEN)) //if msg is ok
             {
                 Interprete(MessageReceived);
             }
@@ -489,21 +487,21 @@ namespace Aurora_Manager_TL
 
         private double GetScaler(string standardId)
         {
-            double d;
+            double scaler;
 
             // Only the exact, case-sensitive id "q" gives 410. Any other id, including an empty
             // one, gives 440.
             if (standardId.Equals("q"))
             {
                 // quad
-                d = 410;
+                scaler = 410;
             }
             else
             {
                 // trio
-                d = 440;
+                scaler = 440;
             }
-            return d;
+            return scaler;
         }
         #endregion
     }
