@@ -151,7 +151,7 @@ namespace Aurora_Manager_TL
                         {
                             txt.Text = ini.IniReadValue(section, TextToName(txt.Name));                       
                             if (txt.ShowOnOff)
-                                txt.Activate(ini.IniReadValue(section, TextToName(txt.Name) + " OnOff") == "1" ? true : false);
+                                txt.Activate(ini.IniReadValue(section, TextToName(txt.Name) + " OnOff") == "1");
                         }
                     }
 

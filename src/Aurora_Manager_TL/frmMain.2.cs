@@ -236,9 +236,8 @@ namespace Aurora_Manager_TL
         /// </summary>
         public bool IsInvUSNew(int i)
         {
-            string v = myInverters[i].SW_Sub_Version_C.Substring(2, 2);
-            int num = Int32.Parse(v);
-            return IsInvType2(i) && !(num < 41);
+            int subVersion = Int32.Parse(myInverters[i].SW_Sub_Version_C.Substring(2, 2));
+            return IsInvType2(i) && subVersion >= 41;
         }
         /// <summary>
         /// ShowOnOff decides whether an on/off toggle is offered for each limit. Activate then sets
@@ -564,41 +563,37 @@ namespace Aurora_Manager_TL
 
 
             // Show Units 1A
-            bool flag1A = (txtGrid_U_G.IsVisible || txtGrid_U_G10.IsVisible ||
+            bool showUnits1A = (txtGrid_U_G.IsVisible || txtGrid_U_G10.IsVisible ||
                             txtGrid_U_GG.IsVisible || txtGrid_U_L.IsVisible ||
                             txtGrid_U_LL.IsVisible
                          || txtGrid_Uconn_G.IsVisible || txtGrid_Uconn_L.IsVisible);
 
-            bool flag1B = (txtGrid_Timeout_U_G.IsVisible || txtGrid_Timeout_U_GG.IsVisible ||
+            bool showUnits1B = (txtGrid_Timeout_U_G.IsVisible || txtGrid_Timeout_U_GG.IsVisible ||
                             txtGrid_Timeout_U_L.IsVisible ||
                             txtGrid_Timeout_U_LL.IsVisible);
 
-            lblUnits1A.Visible = flag1A;
-            lblUnits1B.Visible = flag1B;
-            pnlUnits1.Visible = (flag1A ? true : flag1B);
+            lblUnits1A.Visible = showUnits1A;
+            lblUnits1B.Visible = showUnits1B;
+            pnlUnits1.Visible = showUnits1A || showUnits1B;
 
             // Show Units 2A
-            bool flag2A = (txtGrid_f_G.IsVisible || txtGrid_f_GG.IsVisible ||
+            bool showUnits2A = (txtGrid_f_G.IsVisible || txtGrid_f_GG.IsVisible ||
                             txtGrid_f_L.IsVisible || txtGrid_f_LL.IsVisible ||
                            txtGrid_Fconn_G.IsVisible || txtGrid_Fconn_L.IsVisible);
 
-            bool flag2B = (txtGrid_Timeout_f_G.IsVisible || txtGrid_Timeout_f_GG.IsVisible ||
+            bool showUnits2B = (txtGrid_Timeout_f_G.IsVisible || txtGrid_Timeout_f_GG.IsVisible ||
                             txtGrid_Timeout_f_L.IsVisible ||
                             txtGrid_Timeout_f_LL.IsVisible);
 
-            lblUnits2A.Visible = flag2A;
-            lblUnits2B.Visible = flag2B;
-            pnlUnits2.Visible = (flag2A ? true : flag2B);
+            lblUnits2A.Visible = showUnits2A;
+            lblUnits2B.Visible = showUnits2B;
+            pnlUnits2.Visible = showUnits2A || showUnits2B;
 
             // Show Units 3
-            bool flag3A = (txtGrid_Time_Conn_1.IsVisible || txtGrid_Time_Conn_2.IsVisible || txtGrid_Time_After_Derating.IsVisible);
-
-            pnlUnits3.Visible = flag3A;
+            pnlUnits3.Visible = txtGrid_Time_Conn_1.IsVisible || txtGrid_Time_Conn_2.IsVisible || txtGrid_Time_After_Derating.IsVisible;
 
             // Show Units 4
-            bool flag4A = (txtGrid_U_G10_Derating.IsVisible);
-
-            pnlUnits4.Visible = flag4A;
+            pnlUnits4.Visible = txtGrid_U_G10_Derating.IsVisible;
 
             // Each timeout box is placed on the same row as the limit it belongs to. So any move
             // of a limit box must come before these lines.

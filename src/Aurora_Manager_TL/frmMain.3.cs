@@ -24,7 +24,7 @@ namespace Aurora_Manager_TL
         /// </summary>
         private void SetSelectedMode(byte value)
         {
-            string mod = myInverters[thisIndex].StandardId;
+            string standard = myInverters[thisIndex].StandardId;
 
             // The Rule21 list has no entries for values 1 and 2, so those values keep whatever
             // selection was already showing.
@@ -52,7 +52,7 @@ namespace Aurora_Manager_TL
                         break;
                 }
             }
-            else if (IsInvType1(thisIndex) || mod == "i" || mod == "f" || mod == "s")
+            else if (IsInvType1(thisIndex) || standard == "i" || standard == "f" || standard == "s")
             {
 
                 switch (value)
@@ -75,17 +75,17 @@ namespace Aurora_Manager_TL
                     case 9:
                         // Value 9 takes slot 5 here, but for "s" slot 5 is taken by value 11
                         // instead.
-                        if (mod != "W" && mod != "s") cmbRPS_Mode.SelectedIndex = 5;
+                        if (standard != "W" && standard != "s") cmbRPS_Mode.SelectedIndex = 5;
                         break;
                     case 10:
                         // Slot 6 exists only for the "i" and "f" lists, so value 10 is ignored for
                         // the other models in this branch.
-                        if (mod == "i" || mod == "f") cmbRPS_Mode.SelectedIndex = 6;
+                        if (standard == "i" || standard == "f") cmbRPS_Mode.SelectedIndex = 6;
                         break;
                     case 11:
                         // For "s", value 11 takes slot 5, the slot that value 9 uses for other
                         // models.
-                        if (mod == "s") cmbRPS_Mode.SelectedIndex = 5;
+                        if (standard == "s") cmbRPS_Mode.SelectedIndex = 5;
                         break;
                     default: break;
                 }
@@ -105,11 +105,11 @@ namespace Aurora_Manager_TL
                         break;
 
                     case 9:
-                        if (mod != "W") cmbRPS_Mode.SelectedIndex = 2;//Volt-VAR
+                        if (standard != "W") cmbRPS_Mode.SelectedIndex = 2;//Volt-VAR
                         break;
 
                     case 10:
-                        if (mod == "i" || mod == "f" || mod == "s" || IsInvUniversal(thisIndex)) cmbRPS_Mode.SelectedIndex = 3;//LVRT
+                        if (standard == "i" || standard == "f" || standard == "s" || IsInvUniversal(thisIndex)) cmbRPS_Mode.SelectedIndex = 3;//LVRT
                         break;
                 }
             }
@@ -192,20 +192,20 @@ namespace Aurora_Manager_TL
         /// </summary>
         private void cmbRPS_Mode_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // modeIndex is the mode code from GetSelectedMode, not the raw combo index. The case
+            // mode is the mode code from GetSelectedMode, not the raw combo index. The case
             // labels below compare against those codes.
-            int modeIndex = GetSelectedMode();
+            int mode = GetSelectedMode();
 
-            lblRPS_Mode.Text = "Mode (" + modeIndex + ")";
+            lblRPS_Mode.Text = "Mode (" + mode + ")";
             //This was added because the US norms foresee that changing mode should automatically present the cosphi computed by another mode.
             double beta_angle, VAR_angle;
-            switch (modeIndex)
+            switch (mode)
             {
                 case 1: //cos(phi)set
                 case 4: //cos(phi)P
                     // Conversion happens only when leaving mode 3. Coming from any other mode
                     // leaves the number in the field untouched.
-                    if (PreviousSelectedIndex == 3)//If i'm coming from Q(P)
+                    if (previousMode == 3)//If i'm coming from Q(P)
                     {
                         Console.Write("arrivo dal 3");
                         if (IsInvRule21(thisIndex))
@@ -230,7 +230,7 @@ namespace Aurora_Manager_TL
                 case 3: //Q(P)
                     lblRPS_What.Text = "tan(φ)";
                     // The reverse conversion runs only when leaving mode 4.
-                    if (PreviousSelectedIndex == 4)//If i'm coming from cosphi(P) ==> convert
+                    if (previousMode == 4)//If i'm coming from cosphi(P) ==> convert
                     {
                         Console.Write("arrivo dal 4");
                         if (IsInvRule21(thisIndex))
@@ -255,7 +255,7 @@ namespace Aurora_Manager_TL
             }
             // This must be stored after the switch, so the next change can see which mode is being
             // left.
-            PreviousSelectedIndex = modeIndex;
+            previousMode = mode;
 
 
         }
@@ -302,12 +302,12 @@ namespace Aurora_Manager_TL
         /// </summary>
         private void SetInvLimits(int index)
         {
-            string mod = myInverters[index].StandardId;
+            string standard = myInverters[index].StandardId;
 
             // For "K" models that are Type1 or Type2 and not universal, U> gets a fixed 200 to 300
             // window instead of starting at nominal. CheckLimits likewise skips its U> >= Unom
             // check for these models.
-            if (mod == "K" && !IsInvUniversal(index))
+            if (standard == "K" && !IsInvUniversal(index))
             {
                 if (IsInvType2(index) || IsInvType1(thisIndex))
                 {
@@ -377,7 +377,7 @@ namespace Aurora_Manager_TL
 
 
             }
-            else if ((mod == "i" || mod == "f" || mod == "s") && IsInvType1(index) || mod == "A")
+            else if ((standard == "i" || standard == "f" || standard == "s") && IsInvType1(index) || standard == "A")
             {
                 txtGrid_Timeout_f_G.Maximum = 327.66;
                 txtGrid_Timeout_f_GG.Maximum = 327.66;

@@ -19,7 +19,7 @@ namespace Aurora_Manager_TL {
 				// holds the nominal voltage rather than the G threshold. The same condition must
 				// hold in DisplayGridValues, or a value read into one field is written back into
 				// the other.
-				if (((IsInvType2(thisIndex) || IsInvType1(thisIndex)) & myInverters[thisIndex].StandardId == "K")) {
+				if ((IsInvType2(thisIndex) || IsInvType1(thisIndex)) && myInverters[thisIndex].StandardId == "K") {
 					GridValues.grid_U_nom = txtGrid_U_G.Text;
 				} else {
 					GridValues.grid_U_G = txtGrid_U_G.Text;
@@ -64,7 +64,7 @@ namespace Aurora_Manager_TL {
 			txtGrid_U_GG.Text = GridValues.grid_U_GG;
 			// Mirrors the field choice in WriteTextBoxGridValues: same conditions, only nested in
 			// a different order.
-			if ((myInverters[thisIndex].StandardId == "K" & !IsInvUniversal(thisIndex))) {
+			if (myInverters[thisIndex].StandardId == "K" && !IsInvUniversal(thisIndex)) {
 				if ((IsInvType2(thisIndex) || IsInvType1(thisIndex))) {
 					txtGrid_U_G.Text = GridValues.grid_U_nom;
 				} else {
@@ -123,7 +123,7 @@ namespace Aurora_Manager_TL {
 				NewMessageQueue("Variable: 124", i);
 			} else if (stdId == "e") {
 				NewMessageQueue("Variable: 10", i);
-			} else if ((stdId == "i" || stdId == "f" || stdId == "s") & IsInvType1(thisIndex)) {
+			} else if ((stdId == "i" || stdId == "f" || stdId == "s") && IsInvType1(thisIndex)) {
 				NewMessageQueue("Variable: 24", i);
 			} else {
 				NewMessageQueue("Variable: 9", i);
@@ -131,7 +131,7 @@ namespace Aurora_Manager_TL {
 			// One increment covers whichever of the three branches above ran, since each branch
 			// queues exactly one variable.
 			i += 1;
-			if (IsInvAU(thisIndex) & IsInvType2(thisIndex)) {
+			if (IsInvAU(thisIndex) && IsInvType2(thisIndex)) {
 				NewMessageQueue("Variable: 10", i); i += 1;
 			}
 			if (stdId == "i" || stdId == "f" || stdId == "s") {
@@ -142,14 +142,14 @@ namespace Aurora_Manager_TL {
 			}
 			// IsInvType1 gates "i", "f" and "s", as in the matching tests elsewhere in this
 			// method: their other types queued variable 9 above.
-			if (stdId == "e" || stdId == "W" || (stdId == "i" || stdId == "f" || stdId == "s") & IsInvType1(thisIndex)) {
+			if (stdId == "e" || stdId == "W" || (stdId == "i" || stdId == "f" || stdId == "s") && IsInvType1(thisIndex)) {
 				NewMessageQueue("Variable: 9", i); i += 1;
 			} else if ((stdId == "u" || stdId == "A" || IsInvAU(thisIndex))) {
 				NewMessageQueue("Variable: 111", i); i += 1;
 			}
 			if (stdId == "A") {
 				NewMessageQueue("Variable: 123", i);
-			} else if ((stdId == "i" || stdId == "f" || stdId == "s") & IsInvType1(thisIndex)) {
+			} else if ((stdId == "i" || stdId == "f" || stdId == "s") && IsInvType1(thisIndex)) {
 				NewMessageQueue("Variable: 23", i);
 			} else {
 				NewMessageQueue("Variable: 11", i);
@@ -202,7 +202,7 @@ namespace Aurora_Manager_TL {
 					NewMessageQueue("Variable: 5", i); i += 1;
 				}
 			}
-			if ((stdId == "u" & IsInvType2(thisIndex))) {
+			if (stdId == "u" && IsInvType2(thisIndex)) {
 				NewMessageQueue("Variable: 47", i); i += 1;
 				NewMessageQueue("Variable: 48", i); i += 1;
 				NewMessageQueue("Variable: 117", i); i += 1;
@@ -297,8 +297,8 @@ namespace Aurora_Manager_TL {
 				// The thread is started without being joined, so this handler returns before
 				// transmission finishes. Exceptions inside TxMyMessage are not caught by the catch
 				// below.
-				Thread t = new Thread(TxMyMessage);
-				t.Start();
+				Thread th = new Thread(TxMyMessage);
+				th.Start();
 			} catch (Exception ex) {
 				MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 			}

@@ -45,7 +45,7 @@ namespace Aurora_Manager_TL
         private double fhhValue;
         private double fhValue;
         private double fConnhValue;
-        private int PreviousSelectedIndex = -1;
+        private int previousMode = -1;
         private string RestoreDir = System.Windows.Forms.Application.StartupPath + "\\Restore";
  
         private System.Drawing.Bitmap memoryImage;
