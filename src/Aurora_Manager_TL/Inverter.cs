@@ -470,7 +470,6 @@ namespace Aurora_Manager_TL
             _CommStatus = CommStatuses.St_Wait;
             tmrTimeout = new System.Timers.Timer();
 
-            // 900000 ms is 15 minutes.
             tmrTimeout.Interval = 900000;//15 minutes;
             tmrTimeout.Elapsed += new ElapsedEventHandler(tmrTimeout_Tick);
             tmrTimeout.Enabled = false;
@@ -506,7 +505,7 @@ namespace Aurora_Manager_TL
         {
             if (_ModelId == "D" || _ModelId == "X")
             {
-                // The version string is compared ordinally by string.Compare, so "C005" with
+                // The version string is compared by string.Compare, so "C005" with
                 // sub-version 145 or later, or any later "C" string, scales by 10.
                 if ((string.Compare(_SWSubVersionC, "C005") == 0 && _SubVersion >= 145) || string.Compare(_SWSubVersionC, "C005") > 0)
                 {
@@ -999,22 +998,22 @@ namespace Aurora_Manager_TL
         /// </summary>
         public override string ToString()
         {
-            double __Power = _Power;
+            double shownPower = _Power;
 
             // Follows the same 0-on-fault rule as the Power getter. Central and rack units show
             // kW, for example 12345 W gives "12.3 kW".
             if (IsCommFault() || _Power < 0)
             {
-                __Power = 0;
+                shownPower = 0;
             }
 
             if (IsCentral || _IsRack)
             {
-                return (__Power / 1000).ToString("0.0") + " kW";
+                return (shownPower / 1000).ToString("0.0") + " kW";
             }
             else
             {
-                return __Power.ToString("0.0") + " W";
+                return shownPower.ToString("0.0") + " W";
             }
         }
 

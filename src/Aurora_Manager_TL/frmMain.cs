@@ -329,7 +329,7 @@ namespace Aurora_Manager_TL
             }
 
             // Form title
-            this.Text = System.Reflection.Assembly.GetExecutingAssembly().GetName().Name + " v" + System.Windows.Forms.Application.ProductVersion.ToString();
+            this.Text = System.Reflection.Assembly.GetExecutingAssembly().GetName().Name + " v" + System.Windows.Forms.Application.ProductVersion;
 
             // Serial settings come from the registry with defaults of 19200 baud, one stop bit, no
             // parity, COM1, DTR and RTS off. A malformed value or a port that cannot be opened
@@ -438,7 +438,7 @@ namespace Aurora_Manager_TL
                     RenviLin.Registry.Registry.Write("Settings", "COM.BaudRate", serialPort1.BaudRate.ToString());
                     RenviLin.Registry.Registry.Write("Settings", "COM.StopBits", ((int)serialPort1.StopBits).ToString());
                     RenviLin.Registry.Registry.Write("Settings", "COM.Parity", ((int)serialPort1.Parity).ToString());
-                    RenviLin.Registry.Registry.Write("Settings", "COM.PortName", serialPort1.PortName.ToString());
+                    RenviLin.Registry.Registry.Write("Settings", "COM.PortName", serialPort1.PortName);
                     RenviLin.Registry.Registry.Write("Settings", "COM.DTR", serialPort1.DtrEnable.ToString());
                     RenviLin.Registry.Registry.Write("Settings", "COM.RTS", serialPort1.RtsEnable.ToString());
                 }
