@@ -8,10 +8,11 @@ namespace Aurora_Manager_TL
     public partial class frmMain : Form
     {
         /// <summary>
-        /// The grid rows left over from part 3, the grid buttons, the start page with its scan
-        /// panel, the logo and the form itself; closes every SuspendLayout and BeginInit of part 1.
+        /// The grid rows not set up before, the grid buttons, the start page with its scan panel,
+        /// the logo and the form itself; closes every SuspendLayout and BeginInit of
+        /// InitializeComponent.
         /// </summary>
-        private void InitializeComponentPart4()
+        private void InitializeGridAndStartPage()
         {
             ComponentResourceManager resources = new ComponentResourceManager(typeof(frmMain));
             this.txtGrid_Fconn_G.Visible = false;

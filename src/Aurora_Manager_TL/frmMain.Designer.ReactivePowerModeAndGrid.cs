@@ -15,7 +15,7 @@ namespace Aurora_Manager_TL
         /// Mode list skips 5, 6 and 8, so the combo index is not the mode number: index 5 holds
         /// mode 7.
         /// </summary>
-        private void InitializeComponentPart3()
+        private void InitializeReactivePowerModeAndGrid()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmMain));
             this.txtRPS_cosphi_1.Value = 0D;

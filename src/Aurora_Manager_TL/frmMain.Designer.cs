@@ -12,7 +12,7 @@ namespace Aurora_Manager_TL
     public partial class frmMain : System.Windows.Forms.Form
     {
         /// <summary>
-        /// Creates every control and suspends layout, then calls parts 2–4.
+        /// Creates every control and suspends layout, then calls the methods that set up the rest.
         /// </summary>
         private void InitializeComponent()
         {
@@ -917,9 +917,9 @@ namespace Aurora_Manager_TL
             this.pnlRPS.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left)));
             this.pnlRPS.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(62)))), ((int)(((byte)(62)))), ((int)(((byte)(66)))));
 
-            InitializeComponentPart2();
-            InitializeComponentPart3();
-            InitializeComponentPart4();
+            InitializeReactivePowerCurves();
+            InitializeReactivePowerModeAndGrid();
+            InitializeGridAndStartPage();
         }
     }
 }

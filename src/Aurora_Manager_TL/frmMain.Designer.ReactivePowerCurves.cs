@@ -17,7 +17,7 @@ namespace Aurora_Manager_TL {
 		/// <summary>
 		/// The second curve's controls start hidden, and the whole panel starts disabled.
 		/// </summary>
-		private void InitializeComponentPart2() {
+		private void InitializeReactivePowerCurves() {
 			ComponentResourceManager resources = new ComponentResourceManager(typeof(frmMain));
 			pnlRPS.Controls.Add(cmdCurveReset);
 			pnlRPS.Controls.Add(cmdCurve2Reset);
