@@ -26,7 +26,7 @@ namespace InverterSim
         public Dictionary<byte, int> Variables = new Dictionary<byte, int> { [0x52] = 0, [0xEA] = 360, [0xEB] = 344, [0xEC] = 65, [0xED] = 16 };
         // The two reactive power curves, eight 4-byte big-endian floats each in point-selector
         // order (X0, Y0, X1, Y1, ...); the defaults are those of the program's curve reset.
-        public byte[][] Curves = { Curve(0), Curve(1) };
+        public byte[][] Curves = { DefaultCurve(0), DefaultCurve(1) };
         public bool PowerOn;
         public int PowerTimeout, PowerLimit = 32767, PowerSmooth, ReactiveTimeout;
         public float CosPhi = 1f;
@@ -39,12 +39,12 @@ namespace InverterSim
 
         public static Inverter Parse(string text)
         {
-            string[] f = text.Split(',');
-            Inverter inv = new Inverter { Address = byte.Parse(f[0]), Serial = f[1] };
+            string[] fields = text.Split(',');
+            Inverter inv = new Inverter { Address = byte.Parse(fields[0]), Serial = fields[1] };
             string trafo = "N", kind = "N";
-            for (int i = 4; i < f.Length; i++)
+            for (int i = 4; i < fields.Length; i++)
             {
-                string name = f[i].Split('=')[0], value = f[i].Substring(name.Length + 1);
+                string name = fields[i].Split('=')[0], value = fields[i].Substring(name.Length + 1);
                 switch (name)
                 {
                     case "trafo": trafo = value; break;
@@ -55,100 +55,100 @@ namespace InverterSim
                     default: inv.Variables[byte.Parse(name)] = int.Parse(value); break;
                 }
             }
-            inv.Version = f[2] + f[3] + trafo + kind;
+            inv.Version = fields[2] + fields[3] + trafo + kind;
             return inv;
         }
 
-        private static byte[] Curve(int c)
+        private static byte[] DefaultCurve(int c)
         {
             byte[] points = new byte[32];
             for (int p = 0; p < 8; p++)
-                Float(points, p * 4, DefaultCurves[c][p]);
+                PutFloat(points, p * 4, DefaultCurves[c][p]);
             return points;
         }
 
-        private static void Float(byte[] buf, int at, float value)
+        private static void PutFloat(byte[] buf, int at, float value)
         {
             byte[] b = BitConverter.GetBytes(value);
             Array.Reverse(b);
             b.CopyTo(buf, at);
         }
 
-        private static void Text(byte[] buf, int at, string text)
+        private static void PutText(byte[] buf, int at, string text)
         {
             for (int i = 0; i < text.Length && at + i < 6; i++)
                 buf[at + i] = (byte)text[i];
         }
 
-        private static void Word(byte[] buf, int at, int value)
+        private static void PutWord(byte[] buf, int at, int value)
         {
             buf[at] = (byte)(value >> 8);
             buf[at + 1] = (byte)value;
         }
 
         /// <summary>
-        /// The six data bytes of the reply to request q: byte 0 is the status (0, or 0x33 for a
+        /// The six data bytes of the reply to request request: byte 0 is the status (0, or 0x33 for a
         /// command and 0x34 for a variable or selector it does not hold), the data from byte 2
         /// (the serial number alone fills bytes 0-5).
         /// </summary>
-        public byte[] Answer(byte[] q)
+        public byte[] Answer(byte[] request)
         {
-            byte[] r = new byte[6];
-            int word = q[3] << 8 | q[4];
-            switch (q[1])
+            byte[] reply = new byte[6];
+            int word = request[3] << 8 | request[4];
+            switch (request[1])
             {
-                case 63: Text(r, 0, Serial); break;
-                case 58: Text(r, 2, Version); break;
-                case 65: Text(r, 2, Week + Year); break;
+                case 63: PutText(reply, 0, Serial); break;
+                case 58: PutText(reply, 2, Version); break;
+                case 65: PutText(reply, 2, Week + Year); break;
                 case 82:
-                    if (q[2] == 2) Text(r, 2, Firmware); else r[0] = 0x34;
+                    if (request[2] == 2) PutText(reply, 2, Firmware); else reply[0] = 0x34;
                     break;
                 case 56: // also "Get Lock-..." (0x38)
-                    if (Variables.ContainsKey(q[2])) Word(r, 2, Variables[q[2]]); else r[0] = 0x34;
+                    if (Variables.ContainsKey(request[2])) PutWord(reply, 2, Variables[request[2]]); else reply[0] = 0x34;
                     break;
                 case 55: // also "Set Lock-..." (0x37)
-                    if (Variables.ContainsKey(q[2])) Variables[q[2]] = word; else r[0] = 0x34;
+                    if (Variables.ContainsKey(request[2])) Variables[request[2]] = word; else reply[0] = 0x34;
                     break;
                 case 0x7A:
                     // Byte 2 is 0x00 + c to get, 0x10 + c to set, 0x20 + c to reset curve c; byte 3 the point.
-                    int c = q[2] & 0x0F, op = q[2] >> 4;
-                    if (c > 1 || op > 2 || q[3] > 7) r[0] = 0x34;
-                    else if (op == 0) Array.Copy(Curves[c], q[3] * 4, r, 2, 4);
-                    else if (op == 1) Array.Copy(q, 4, Curves[c], q[3] * 4, 4);
-                    else Curves[c] = Curve(c);
+                    int c = request[2] & 0x0F, op = request[2] >> 4;
+                    if (c > 1 || op > 2 || request[3] > 7) reply[0] = 0x34;
+                    else if (op == 0) Array.Copy(Curves[c], request[3] * 4, reply, 2, 4);
+                    else if (op == 1) Array.Copy(request, 4, Curves[c], request[3] * 4, 4);
+                    else Curves[c] = DefaultCurve(c);
                     break;
                 case 0x3B:
-                    if (q[2] == 0x41) Float(r, 2, CosPhi); else r[0] = 0x34;
+                    if (request[2] == 0x41) PutFloat(reply, 2, CosPhi); else reply[0] = 0x34;
                     break;
                 case 0x53:
-                    switch (q[2])
+                    switch (request[2])
                     {
-                        case 0x73: Word(r, 2, ReactiveTimeout * 60); break;
-                        case 0x7F: r[2] = (byte)Variables[0x52]; Word(r, 3, ReactiveTimeout * 60); break;
-                        case 0x88: Float(r, 2, CosPhi); break;
-                        case 0x84: Word(r, 2, PowerTimeout * 60); break;
-                        case 0x85: r[2] = (byte)(PowerOn ? 1 : 0); break;
-                        case 0x86: Word(r, 2, PowerLimit); break;
-                        case 0x87: Float(r, 2, PowerSmooth * 4); break;
-                        default: r[0] = 0x34; break;
+                        case 0x73: PutWord(reply, 2, ReactiveTimeout * 60); break;
+                        case 0x7F: reply[2] = (byte)Variables[0x52]; PutWord(reply, 3, ReactiveTimeout * 60); break;
+                        case 0x88: PutFloat(reply, 2, CosPhi); break;
+                        case 0x84: PutWord(reply, 2, PowerTimeout * 60); break;
+                        case 0x85: reply[2] = (byte)(PowerOn ? 1 : 0); break;
+                        case 0x86: PutWord(reply, 2, PowerLimit); break;
+                        case 0x87: PutFloat(reply, 2, PowerSmooth * 4); break;
+                        default: reply[0] = 0x34; break;
                     }
                     break;
                 case 0x97:
                     // Power reduction on demand: timeout in minutes, limit of 32768, smooth / 4.
                     PowerOn = true;
-                    PowerTimeout = q[3];
-                    PowerLimit = q[4] << 8 | q[5];
-                    PowerSmooth = q[7];
+                    PowerTimeout = request[3];
+                    PowerLimit = request[4] << 8 | request[5];
+                    PowerSmooth = request[7];
                     break;
                 case 0x98:
                     // Reactive power on demand: mode, timeout in minutes, cos phi * 32768.
-                    Variables[0x52] = q[2];
-                    ReactiveTimeout = q[3];
-                    CosPhi = (short)(q[4] << 8 | q[5]) / 32768f;
+                    Variables[0x52] = request[2];
+                    ReactiveTimeout = request[3];
+                    CosPhi = (short)(request[4] << 8 | request[5]) / 32768f;
                     break;
-                default: r[0] = 0x33; break;
+                default: reply[0] = 0x33; break;
             }
-            return r;
+            return reply;
         }
     }
 
@@ -177,19 +177,19 @@ namespace InverterSim
                         buffer.Add(chunk[i]);
                     while (buffer.Count >= 10)
                     {
-                        byte[] q = buffer.GetRange(0, 10).ToArray();
+                        byte[] request = buffer.GetRange(0, 10).ToArray();
                         // A bad CRC gets no answer; the frame start is looked for one byte on.
-                        if (!Crc16Static.CalcCrc16(q, 10))
+                        if (!Crc16Static.CalcCrc16(request, 10))
                         {
                             buffer.RemoveAt(0);
                             continue;
                         }
                         buffer.RemoveRange(0, 10);
                         Inverter inv;
-                        if (!bus.TryGetValue(q[0], out inv))
+                        if (!bus.TryGetValue(request[0], out inv))
                             continue;
                         byte[] reply = new byte[8];
-                        inv.Answer(q).CopyTo(reply, 0);
+                        inv.Answer(request).CopyTo(reply, 0);
                         byte crcl, crch;
                         Crc16Static.CalcCrc16(reply, 6, out crcl, out crch);
                         reply[6] = crcl;

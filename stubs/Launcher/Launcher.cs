@@ -11,7 +11,7 @@ namespace Launcher
         private static void Main(string[] args)
         {
             new SerialPoller();
-            MethodInfo main = typeof(Aurora_Manager_TL.Inverter).Assembly.EntryPoint;
+            MethodInfo main = typeof(Aurora_Manager_TL.frmMain).Assembly.EntryPoint;
             main.Invoke(null, main.GetParameters().Length == 0 ? null : new object[] { args });
         }
     }

@@ -18,7 +18,7 @@ namespace Launcher
     {
         private static readonly MethodInfo onDataReceived = typeof(SerialPort).GetMethod("OnDataReceived",
             BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(SerialDataReceivedEventArgs) }, null);
-        private static readonly ConstructorInfo newArgs = typeof(SerialDataReceivedEventArgs).GetConstructor(
+        private static readonly ConstructorInfo dataReceivedArgsConstructor = typeof(SerialDataReceivedEventArgs).GetConstructor(
             BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(SerialData) }, null);
         private readonly Thread thread;
         private volatile bool stop;
@@ -39,7 +39,7 @@ namespace Launcher
                     try
                     {
                         if (port.BytesToRead > 0)
-                            onDataReceived.Invoke(port, new[] { newArgs.Invoke(new object[] { SerialData.Chars }) });
+                            onDataReceived.Invoke(port, new[] { dataReceivedArgsConstructor.Invoke(new object[] { SerialData.Chars }) });
                     }
                     catch (InvalidOperationException)
                     {

@@ -9,7 +9,7 @@ namespace Aurora_Manager_TL.Tests
 {
     public class DialogTests
     {
-        private static T C<T>(Form f, string name) where T : Control
+        private static T Find<T>(Form f, string name) where T : Control
         {
             return (T)f.Controls.Find(name, true)[0];
         }
@@ -23,15 +23,15 @@ namespace Aurora_Manager_TL.Tests
                 string shown = null;
                 using (new Dialogs(DialogResult.OK, f =>
                 {
-                    shown = string.Join(" ", new[] { "cmbPortName", "cmbBaudRate", "cmbStopBits", "cmbParity" }.Select(n => C<ComboBox>(f, n).Text))
-                        + " " + C<CheckBox>(f, "chkDTR").Checked + " " + C<CheckBox>(f, "chkRTS").Checked;
-                    C<ComboBox>(f, "cmbPortName").Text = "/dev/ttyUSB3";
-                    C<ComboBox>(f, "cmbBaudRate").SelectedItem = 19200;
-                    C<ComboBox>(f, "cmbStopBits").SelectedItem = StopBits.One;
-                    C<ComboBox>(f, "cmbParity").SelectedItem = Parity.Odd;
-                    C<CheckBox>(f, "chkDTR").Checked = false;
-                    C<CheckBox>(f, "chkRTS").Checked = true;
-                    C<Button>(f, "cmdOk").PerformClick();
+                    shown = string.Join(" ", new[] { "cmbPortName", "cmbBaudRate", "cmbStopBits", "cmbParity" }.Select(n => Find<ComboBox>(f, n).Text))
+                        + " " + Find<CheckBox>(f, "chkDTR").Checked + " " + Find<CheckBox>(f, "chkRTS").Checked;
+                    Find<ComboBox>(f, "cmbPortName").Text = "/dev/ttyUSB3";
+                    Find<ComboBox>(f, "cmbBaudRate").SelectedItem = 19200;
+                    Find<ComboBox>(f, "cmbStopBits").SelectedItem = StopBits.One;
+                    Find<ComboBox>(f, "cmbParity").SelectedItem = Parity.Odd;
+                    Find<CheckBox>(f, "chkDTR").Checked = false;
+                    Find<CheckBox>(f, "chkRTS").Checked = true;
+                    Find<Button>(f, "cmdOk").PerformClick();
                 }))
                     Assert.Equal(DialogResult.OK, cfg.ShowDialog());
                 Assert.Equal("/dev/ttyQ7 9600 Two Even True False", shown);
@@ -44,7 +44,7 @@ namespace Aurora_Manager_TL.Tests
         {
             using (frmLicense f = new frmLicense())
             {
-                TextBox t = C<TextBox>(f, "txtLicense");
+                TextBox t = Find<TextBox>(f, "txtLicense");
                 Assert.True(t.ReadOnly);
                 Assert.Contains("Please use it carefully.", t.Text);
                 Assert.Contains("will not be responsible for any damage you may cause with it.", t.Text);
@@ -73,10 +73,10 @@ namespace Aurora_Manager_TL.Tests
             {
                 string[] values = { "a@b.it", "Anna", "Rossi", "010180", "wrong" };
                 for (int n = 0; n < values.Length; n++)
-                    C<TextBox>(f, new[] { "txtEmail", "txtName1", "txtName2", "txtBirthday", "txtPassword" }[n]).Text = values[n];
-                C<Button>(f, "cmdOk").PerformClick();
+                    Find<TextBox>(f, new[] { "txtEmail", "txtName1", "txtName2", "txtBirthday", "txtPassword" }[n]).Text = values[n];
+                Find<Button>(f, "cmdOk").PerformClick();
                 openAfterRefusal = f.Visible && f.DialogResult == DialogResult.None;
-                C<Button>(f, "cmdCancel").PerformClick();
+                Find<Button>(f, "cmdCancel").PerformClick();
             })))
             {
                 Assert.Equal(DialogResult.Cancel, dlg.ShowDialog());

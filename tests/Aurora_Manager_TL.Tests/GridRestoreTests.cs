@@ -10,20 +10,20 @@ namespace Aurora_Manager_TL.Tests
     /// The grid parameters panel and the saved settings, through the stand-in: one bus and one
     /// scanned main window shared by the tests, each of which selects the inverter it needs.
     /// </summary>
-    public class GridRestoreTests : IClassFixture<GridRestoreTests.Bench>
+    public class GridRestoreTests : IClassFixture<GridRestoreTests.GridRestoreWindow>
     {
-        public sealed class Bench : ScannedWindow
+        public sealed class GridRestoreWindow : ScannedWindow
         {
             // Address 2: standard "e" on model 2 (Type2), holding the variables its grid read and
             // grid write use (the read shows 10 as U>, the write sends U> as 10). Address 3: the US
             // standard "A" on model 2, holding those its grid read uses only: 124, 111 and 123 all
             // give U> 240.00, 115 gives f> 51.00. Address 4: standard "u" on model 2, address 5:
             // standard "i" on model 2 (showing the curves), each holding what it reads and writes.
-            public Bench()
+            public GridRestoreWindow()
                 : base(5, "2,111111,2,e,201=8954,202=50000,211=0,219=0,226=0,10=11000,9=12500,111=12500,11=8000,112=8000,17=49019,18=51020,115=51020,38=60,15=60,47=100,48=200,117=0,118=0",
                 "3,222222,2,A,201=8954,202=50000,211=0,219=0,124=9749,111=9749,123=9749,112=52083,17=49019,114=48076,18=51020,115=49020,38=60,15=60,34=150,39=160",
-                PowerSettingsBus.Inverter("4,444444,2,u,201=8954", "211 9 10 111 11 112 38 15 17 114 18 115 47 48 117 118 46 121 45 127"),
-                PowerSettingsBus.Inverter("5,555555,2,i,201=8192", "211 9 10 111 11 112 38 15 17 114 18 115 24 23 49 5 47 118 48 117 46 127 45 121 27 50 122 4 34 21 22"))
+                PowerSettingsWindow.Inverter("4,444444,2,u,201=8954", "211 9 10 111 11 112 38 15 17 114 18 115 47 48 117 118 46 121 45 127"),
+                PowerSettingsWindow.Inverter("5,555555,2,i,201=8192", "211 9 10 111 11 112 38 15 17 114 18 115 24 23 49 5 47 118 48 117 46 127 45 121 27 50 122 4 34 21 22"))
             {
             }
         }
@@ -31,9 +31,9 @@ namespace Aurora_Manager_TL.Tests
         private readonly MainWindow w;
         private readonly string defaultFile;
 
-        public GridRestoreTests(Bench bench)
+        public GridRestoreTests(GridRestoreWindow window)
         {
-            w = bench.W;
+            w = window.Window;
             defaultFile = Path.Combine(w.RestoreDir, "111111_2_101_default.cfg");
         }
 

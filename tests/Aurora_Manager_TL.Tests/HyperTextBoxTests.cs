@@ -10,7 +10,7 @@ namespace Aurora_Manager_TL.Tests
     public class HyperTextBoxTests
     {
         // Sends each character to the box as the key-down and character messages a key press gives.
-        internal static void Type(string text, TextBox box)
+        internal static void TypeKeys(string text, TextBox box)
         {
             MethodInfo wndProc = typeof(TextBox).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
             foreach (char c in text)
@@ -32,11 +32,11 @@ namespace Aurora_Manager_TL.Tests
                 box.Text = "1";
                 box.Text = "";
                 Assert.Equal(0, changed);
-                Type("230.5", box.Controls.OfType<TextBox>().Single());
+                TypeKeys("230.5", box.Controls.OfType<TextBox>().Single());
                 Assert.Equal(230.5, box.Value);
                 Assert.True(changed > 0);
                 Assert.Equal(0, keys);
-                Type("\r", box.Controls.OfType<TextBox>().Single());
+                TypeKeys("\r", box.Controls.OfType<TextBox>().Single());
                 Assert.Equal(1, keys);
                 Assert.Equal("230.5", box.Text);
             }

@@ -31,7 +31,7 @@ namespace Aurora_Manager_TL.Tests
         public InputDebugPrintTests(DebugPrintWindow fixture)
         {
             this.fixture = fixture;
-            w = fixture.W;
+            w = fixture.Window;
         }
 
         private string Text(string row)
@@ -47,7 +47,7 @@ namespace Aurora_Manager_TL.Tests
             w.Dialogs.Answer = answer;
             TextBox box = w.Ui(() => w.Get<HyperTextBox>(row).Controls.OfType<TextBox>().Single());
             w.Ui(() => { box.Focus(); box.SelectAll(); });
-            w.Ui(() => HyperTextBoxTests.Type(keys.TrimEnd('\t'), box));
+            w.Ui(() => HyperTextBoxTests.TypeKeys(keys.TrimEnd('\t'), box));
             if (keys.EndsWith("\t"))
                 w.Ui(() => w.Get<ComboBox>("cmbOFD_Mode").Focus());
             w.Dialogs.Answer = DialogResult.OK;

@@ -120,7 +120,7 @@ namespace Aurora_Manager_TL.Tests
     public class ScannedWindow : IDisposable
     {
         public readonly InverterBus Bus;
-        public readonly MainWindow W;
+        public readonly MainWindow Window;
         public Action<Form> OnDialog;
 
         public ScannedWindow(int maxAddress, params string[] inverters)
@@ -128,8 +128,8 @@ namespace Aurora_Manager_TL.Tests
             Bus = new InverterBus(inverters);
             try
             {
-                W = new MainWindow(Bus.Port, f => { if (OnDialog != null) OnDialog(f); });
-                W.Scan(maxAddress);
+                Window = new MainWindow(Bus.Port, f => { if (OnDialog != null) OnDialog(f); });
+                Window.Scan(maxAddress);
             }
             catch
             {
@@ -140,8 +140,8 @@ namespace Aurora_Manager_TL.Tests
 
         public void Dispose()
         {
-            if (W != null)
-                W.Dispose();
+            if (Window != null)
+                Window.Dispose();
             Bus.Dispose();
         }
     }

@@ -35,7 +35,7 @@ namespace Aurora_Manager_TL.Tests
         {
             using (ScannedWindow scanned = new ScannedWindow(3, "2,111111,2,i", "3,222222,X,e"))
             {
-                MainWindow w = scanned.W;
+                MainWindow w = scanned.Window;
                 string[] items = w.Ui(() => w.Get<ToolStripMenuItem>("menuInverters").DropDownItems.Cast<ToolStripItem>().Select(i => i.Text).ToArray());
                 Assert.Equal(2, items.Length);
                 Assert.StartsWith("111111 - ", items[0]);
@@ -55,10 +55,10 @@ namespace Aurora_Manager_TL.Tests
         public void ScanReadsTheFirstSupportedInverterAndSwitchingShowsOnlyTheChosenOnesValues()
         {
             using (ScannedWindow scanned = new ScannedWindow(3, "1,111111,X,A",
-                PowerSettingsBus.Inverter("2,222222,2,i,201=8192", "211 9 10 111 11 112 38 15 17 114 18 115=51020 24 23 49 5 47 118 48 117 46 127 45 121 27 50=255 122=7936 4 34 21 22"),
+                PowerSettingsWindow.Inverter("2,222222,2,i,201=8192", "211 9 10 111 11 112 38 15 17 114 18 115=51020 24 23 49 5 47 118 48 117 46 127 45 121 27 50=255 122=7936 4 34 21 22"),
                 "3,333333,2,e,201=8954,202=50000,211=0,219=0,226=0,10=11000,9=12500,11=8000,112=8000,17=49019,18=51020,115=51020,38=60,15=60,47=100,48=200,117=0,118=0"))
             {
-                MainWindow w = scanned.W;
+                MainWindow w = scanned.Window;
                 HyperTextBox fG = w.Get<HyperTextBox>("txtGrid_f_G");
                 Assert.Equal(1, w.Get<int>("thisIndex"));
                 Assert.StartsWith("SN: 222222", w.Ui(() => w.Get<Label>("lblInverter").Text));

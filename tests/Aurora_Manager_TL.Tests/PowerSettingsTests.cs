@@ -16,9 +16,9 @@ namespace Aurora_Manager_TL.Tests
     /// and 122, 241), so that the order checks of the grid page, which every panel's Write runs
     /// (CheckLimits), pass.
     /// </summary>
-    public sealed class PowerSettingsBus : ScannedWindow
+    public sealed class PowerSettingsWindow : ScannedWindow
     {
-        public PowerSettingsBus()
+        public PowerSettingsWindow()
             : base(4, Inverter("1,111111,2,i,201=8192", "211 9 10 111 11 112 38 15 17 114 18 115 24 23 49 5 47 118 48 117 46 127 45 121 27 50=255 122=7936 4 34 21 22"),
             Inverter("2,222222,X,i,201=16384", "211 24 10 9 23 11 38 15 17 114 18 115 79 94 95 39 90 88 87 89 97 167 98 168 62 241=65535 93 85 96 74"),
             Inverter("3,333333,5,I,201=8192", "211 9 11 38 15 17 18 35"),
@@ -26,8 +26,8 @@ namespace Aurora_Manager_TL.Tests
         {
             try
             {
-                Assert.Equal("Communication ok", W.Ui(() => W.Get<Label>("lblStatus").Text));
-                Assert.DoesNotContain(W.Dialogs.Messages, m => m.StartsWith("Warning!"));
+                Assert.Equal("Communication ok", Window.Ui(() => Window.Get<Label>("lblStatus").Text));
+                Assert.DoesNotContain(Window.Dialogs.Messages, m => m.StartsWith("Warning!"));
             }
             catch
             {
@@ -47,25 +47,25 @@ namespace Aurora_Manager_TL.Tests
         /// </summary>
         public void Select(int index)
         {
-            if (W.Get<int>("thisIndex") == index)
+            if (Window.Get<int>("thisIndex") == index)
                 return;
-            int seen = W.Dialogs.Messages.Count;
-            ToolStripItem item = W.Ui(() => W.Get<ToolStripMenuItem>("menuInverters").DropDownItems[index]);
-            Assert.Equal("Communication ok", W.Batch(() => W.Call("mnuInverters_Click", item, EventArgs.Empty)));
-            Assert.Equal(seen, W.Dialogs.Messages.Count);
+            int seen = Window.Dialogs.Messages.Count;
+            ToolStripItem item = Window.Ui(() => Window.Get<ToolStripMenuItem>("menuInverters").DropDownItems[index]);
+            Assert.Equal("Communication ok", Window.Batch(() => Window.Call("mnuInverters_Click", item, EventArgs.Empty)));
+            Assert.Equal(seen, Window.Dialogs.Messages.Count);
         }
 
     }
 
-    public class PowerSettingsTests : IClassFixture<PowerSettingsBus>
+    public class PowerSettingsTests : IClassFixture<PowerSettingsWindow>
     {
-        private readonly PowerSettingsBus bus;
+        private readonly PowerSettingsWindow window;
         private readonly MainWindow w;
 
-        public PowerSettingsTests(PowerSettingsBus bus)
+        public PowerSettingsTests(PowerSettingsWindow window)
         {
-            this.bus = bus;
-            w = bus.W;
+            this.window = window;
+            w = window.Window;
         }
 
         private string Text(string control)
@@ -117,8 +117,8 @@ namespace Aurora_Manager_TL.Tests
         [InlineData(3, "9 - Cos φ (P)", "")]
         public void ReactivePowerSettingsComeBackAsWritten(int inverter, string mode, string cosphi)
         {
-            bus.Select(0);
-            bus.Select(inverter);
+            window.Select(0);
+            window.Select(inverter);
             ComboBox modes = w.Get<ComboBox>("cmbRPS_Mode");
             w.Ui(() => modes.SelectedIndex = modes.Items.IndexOf(mode));
             Set("txtRPS_cosphi", cosphi == "" ? "0.90" : cosphi);
@@ -139,7 +139,7 @@ namespace Aurora_Manager_TL.Tests
             "200.00 210.00 230.00 240.00 -0.4000 -0.1000 0.1000 0.4000 0.30 0.10", "198.00 202.40 237.60 242.00 -0.4800 0.0000 0.0000 0.4800 0.20 0.05")]
         public void CurveComesBackAsWrittenAndResetsToTheDefaultAfterTheConfirmation(string curve, string reset, string x, string y, string lockIn, string values, string defaults)
         {
-            bus.Select(0);
+            window.Select(0);
             string[] fields = Enumerable.Range(1, 4).Select(n => x + n).Concat(Enumerable.Range(1, 4).Select(n => y + n)).Concat(new[] { lockIn, lockIn.Replace("In", "Out") }).ToArray();
             Func<string> read = () => string.Join(" ", fields.Select(Text));
             string[] v = values.Split(' ');
@@ -169,7 +169,7 @@ namespace Aurora_Manager_TL.Tests
         [Fact]
         public void ActivePowerReductionComesBackAsWritten()
         {
-            bus.Select(0);
+            window.Select(0);
             // As leaving the rows writes them.
             Set("txtAPR_Timeout", "10.00");
             Check("chkAPR_Timeout_Forever", false);
@@ -183,7 +183,7 @@ namespace Aurora_Manager_TL.Tests
         [Fact]
         public void SlowRampComesBackAsWritten()
         {
-            bus.Select(0);
+            window.Select(0);
             Set("cmbSR_Mode", 2);
             Set("txtSR_Slope", "30");
             Ok("cmdSR_Write");
@@ -196,7 +196,7 @@ namespace Aurora_Manager_TL.Tests
         [Fact]
         public void OverFrequencyDeratingComesBackAsWritten()
         {
-            bus.Select(1);
+            window.Select(1);
             Set("cmbOFD_Mode", 1);
             Set("txtOFD_Start", "50.50");
             Set("txtOFD_Slope", "40");
@@ -211,7 +211,7 @@ namespace Aurora_Manager_TL.Tests
         [Fact]
         public void FixE023SetsVariable35()
         {
-            bus.Select(2);
+            window.Select(2);
             Ok("cmdFixE023");
             // Variable 35 read back through the program's own queue and reply handling.
             BindingFlags own = BindingFlags.Instance | BindingFlags.NonPublic;
@@ -230,7 +230,7 @@ namespace Aurora_Manager_TL.Tests
         [InlineData(2, "cmdFixE023")]
         public void PanelsFollowModelAndStandard(int inverter, string shown)
         {
-            bus.Select(inverter);
+            window.Select(inverter);
             string[] all = "pnlRPS_1 pnlRPS_2 pnlRPS_3 cmdCurveReset cmdCurve2Reset pnlAPL pnlSR pnlOFD cmdFixE023".Split(' ');
             Assert.Equal(shown, string.Join(" ", all.Where(c => w.Ui(() => w.Get<Control>(c).Visible))));
         }
@@ -246,7 +246,7 @@ namespace Aurora_Manager_TL.Tests
         [InlineData("pnlRPS_2", "cmdRPS2", "txtRPS_U_1 txtRPS_U_2", "150 100", "Please fill in U values in ascending order!")]
         public void RefusedValueIsNotWritten(string panel, string button, string fields, string values, string message)
         {
-            bus.Select(0);
+            window.Select(0);
             Ok(button + "_Read");
             string[] before = Values(panel);
             int seen = w.Dialogs.Messages.Count;
@@ -267,7 +267,7 @@ namespace Aurora_Manager_TL.Tests
         [Fact]
         public void Type1InverterKeepsReactivePowerAndSlowRampInItsOwnVariables()
         {
-            bus.Select(1);
+            window.Select(1);
             Set("cmbRPS_Mode", 1);
             Set("txtRPS_cosphi", "0.95");
             Check("chkRPS_Timeout_Forever", true);
