@@ -65,7 +65,7 @@ namespace Aurora_Manager_TL
         /// <summary>
         /// Pads a number to two digits, e.g. "7" gives "07".
         /// </summary>
-        public static string ZZ(string value)
+        public static string TwoDigits(string value)
         {
             return value.PadLeft(2, '0');
         }

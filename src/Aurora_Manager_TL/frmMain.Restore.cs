@@ -65,7 +65,7 @@ namespace Aurora_Manager_TL
                 string filename;
 
                 if (!isDefault)
-                    filename = RestoreDir +  "\\" + myInverters[thisIndex].SN + "_" + myInverters[thisIndex].ModelId + "_" + Char.ConvertToUtf32(myInverters[thisIndex].StandardId, 0).ToString() + "_" + DateTime.Now.Year.ToString() + "-" + Conversion.ZZ(DateTime.Now.Month.ToString()) + "-" + Conversion.ZZ(DateTime.Now.Day.ToString()) + " " + Conversion.ZZ(DateTime.Now.Hour.ToString()) + "." + Conversion.ZZ(DateTime.Now.Minute.ToString()) + "." + Conversion.ZZ(DateTime.Now.Second.ToString()) + ".cfg";
+                    filename = RestoreDir +  "\\" + myInverters[thisIndex].SN + "_" + myInverters[thisIndex].ModelId + "_" + Char.ConvertToUtf32(myInverters[thisIndex].StandardId, 0).ToString() + "_" + DateTime.Now.Year.ToString() + "-" + Conversion.TwoDigits(DateTime.Now.Month.ToString()) + "-" + Conversion.TwoDigits(DateTime.Now.Day.ToString()) + " " + Conversion.TwoDigits(DateTime.Now.Hour.ToString()) + "." + Conversion.TwoDigits(DateTime.Now.Minute.ToString()) + "." + Conversion.TwoDigits(DateTime.Now.Second.ToString()) + ".cfg";
                 else
                     filename = RestoreDir + "\\" + myInverters[thisIndex].SN + "_" + myInverters[thisIndex].ModelId + "_" + Char.ConvertToUtf32(myInverters[thisIndex].StandardId, 0).ToString() + "_" + "default" +".cfg";
                 

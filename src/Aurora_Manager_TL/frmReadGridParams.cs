@@ -93,23 +93,23 @@ namespace Aurora_Manager_TL
 
             // Each units header panel is shown only while at least one row in its group is
             // visible, so an empty group leaves no header behind.
-            bool v1 = txtGrid_U_G.IsVisible || txtGrid_U_G10.IsVisible || txtGrid_U_GG.IsVisible || txtGrid_U_L.IsVisible || txtGrid_U_LL.IsVisible ||
+            bool valuesShown = txtGrid_U_G.IsVisible || txtGrid_U_G10.IsVisible || txtGrid_U_GG.IsVisible || txtGrid_U_L.IsVisible || txtGrid_U_LL.IsVisible ||
                       txtGrid_Uconn_G.IsVisible || txtGrid_Uconn_L.IsVisible;
-            bool v2 = txtGrid_Timeout_U_G.IsVisible || txtGrid_Timeout_U_GG.IsVisible || txtGrid_Timeout_U_L.IsVisible || txtGrid_Timeout_U_LL.IsVisible;
+            bool timeoutsShown = txtGrid_Timeout_U_G.IsVisible || txtGrid_Timeout_U_GG.IsVisible || txtGrid_Timeout_U_L.IsVisible || txtGrid_Timeout_U_LL.IsVisible;
 
-            lblUnits1A.Visible = v1;
-            lblUnits1B.Visible = v2;
+            lblUnits1A.Visible = valuesShown;
+            lblUnits1B.Visible = timeoutsShown;
 
-            pnlUnits1.Visible = v1 || v2 ;
+            pnlUnits1.Visible = valuesShown || timeoutsShown ;
            
-            v1 = txtGrid_f_G.IsVisible || txtGrid_f_GG.IsVisible || txtGrid_f_L.IsVisible || txtGrid_f_LL.IsVisible ||  
+            valuesShown = txtGrid_f_G.IsVisible || txtGrid_f_GG.IsVisible || txtGrid_f_L.IsVisible || txtGrid_f_LL.IsVisible ||  
                  txtGrid_Fconn_G.IsVisible || txtGrid_Fconn_L.IsVisible; 
-            v2 = txtGrid_Timeout_f_G.IsVisible || txtGrid_Timeout_f_GG.IsVisible || txtGrid_Timeout_f_L.IsVisible || txtGrid_Timeout_f_LL.IsVisible;
+            timeoutsShown = txtGrid_Timeout_f_G.IsVisible || txtGrid_Timeout_f_GG.IsVisible || txtGrid_Timeout_f_L.IsVisible || txtGrid_Timeout_f_LL.IsVisible;
 
-            lblUnits2A.Visible = v1;
-            lblUnits2B.Visible = v2;
+            lblUnits2A.Visible = valuesShown;
+            lblUnits2B.Visible = timeoutsShown;
             
-            pnlUnits2.Visible = v1 || v2;
+            pnlUnits2.Visible = valuesShown || timeoutsShown;
 
             pnlUnits3.Visible = txtGrid_Time_Conn_1.IsVisible || txtGrid_Time_Conn_2.IsVisible || txtGrid_Time_After_Derating.IsVisible;
             pnlUnits4.Visible = txtGrid_U_G10_Derating.IsVisible;

@@ -28,18 +28,18 @@ namespace RenviLin
             using (SolidBrush back = new SolidBrush(BackColor))
                 g.FillRectangle(back, ClientRectangle);
             byte alpha = 0xff;
-            Pen qq = new Pen(Color.FromArgb(alpha, myColor));
-            int hscan = mySize / 2;
-            int wscan = this.Height;
+            Pen pen = new Pen(Color.FromArgb(alpha, myColor));
+            int centerX = mySize / 2;
+            int lineHeight = this.Height;
             byte dalpha = 14;
             // Lines fan out both ways from column mySize/2 as alpha fades. With mySize 150, x
             // stops at 74, so dalpha steps 14, 11, 8, 5, 2 and never wraps.
             for (int x = 0; x < mySize / 2; x++)
             {
-                g.DrawLine(qq, hscan + x, 0, hscan + x, wscan);
-                g.DrawLine(qq, hscan - x, 0, hscan - x, wscan);
-                qq.Dispose();
-                qq = new Pen(Color.FromArgb(alpha, myColor));
+                g.DrawLine(pen, centerX + x, 0, centerX + x, lineHeight);
+                g.DrawLine(pen, centerX - x, 0, centerX - x, lineHeight);
+                pen.Dispose();
+                pen = new Pen(Color.FromArgb(alpha, myColor));
                 if (x % 2 == 0)
                 {
                     // Clamps the step so alpha stops at 0 instead of wrapping. With the defaults
@@ -51,7 +51,7 @@ namespace RenviLin
                 if (x % 20 == 0)
                     dalpha -= 3;
             }
-            qq.Dispose();
+            pen.Dispose();
             //--------------------------------------------
         }
 
