@@ -563,31 +563,31 @@ namespace Aurora_Manager_TL
 
 
             // Show Units 1A
-            bool showUnits1A = (txtGrid_U_G.IsVisible || txtGrid_U_G10.IsVisible ||
+            bool voltageValuesShown = (txtGrid_U_G.IsVisible || txtGrid_U_G10.IsVisible ||
                             txtGrid_U_GG.IsVisible || txtGrid_U_L.IsVisible ||
                             txtGrid_U_LL.IsVisible
                          || txtGrid_Uconn_G.IsVisible || txtGrid_Uconn_L.IsVisible);
 
-            bool showUnits1B = (txtGrid_Timeout_U_G.IsVisible || txtGrid_Timeout_U_GG.IsVisible ||
+            bool voltageTimeoutsShown = (txtGrid_Timeout_U_G.IsVisible || txtGrid_Timeout_U_GG.IsVisible ||
                             txtGrid_Timeout_U_L.IsVisible ||
                             txtGrid_Timeout_U_LL.IsVisible);
 
-            lblUnits1A.Visible = showUnits1A;
-            lblUnits1B.Visible = showUnits1B;
-            pnlUnits1.Visible = showUnits1A || showUnits1B;
+            lblUnits1A.Visible = voltageValuesShown;
+            lblUnits1B.Visible = voltageTimeoutsShown;
+            pnlUnits1.Visible = voltageValuesShown || voltageTimeoutsShown;
 
             // Show Units 2A
-            bool showUnits2A = (txtGrid_f_G.IsVisible || txtGrid_f_GG.IsVisible ||
+            bool frequencyValuesShown = (txtGrid_f_G.IsVisible || txtGrid_f_GG.IsVisible ||
                             txtGrid_f_L.IsVisible || txtGrid_f_LL.IsVisible ||
                            txtGrid_Fconn_G.IsVisible || txtGrid_Fconn_L.IsVisible);
 
-            bool showUnits2B = (txtGrid_Timeout_f_G.IsVisible || txtGrid_Timeout_f_GG.IsVisible ||
+            bool frequencyTimeoutsShown = (txtGrid_Timeout_f_G.IsVisible || txtGrid_Timeout_f_GG.IsVisible ||
                             txtGrid_Timeout_f_L.IsVisible ||
                             txtGrid_Timeout_f_LL.IsVisible);
 
-            lblUnits2A.Visible = showUnits2A;
-            lblUnits2B.Visible = showUnits2B;
-            pnlUnits2.Visible = showUnits2A || showUnits2B;
+            lblUnits2A.Visible = frequencyValuesShown;
+            lblUnits2B.Visible = frequencyTimeoutsShown;
+            pnlUnits2.Visible = frequencyValuesShown || frequencyTimeoutsShown;
 
             // Show Units 3
             pnlUnits3.Visible = txtGrid_Time_Conn_1.IsVisible || txtGrid_Time_Conn_2.IsVisible || txtGrid_Time_After_Derating.IsVisible;
